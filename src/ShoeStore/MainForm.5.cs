@@ -48,7 +48,6 @@ namespace ShoeStore
         public TextBox BoxNameRep;
         public PictureBox pictureBox1;
         private DateTimePicker restDate;
-        public bool utovar;
         public string connectionString;
         private RichTextBox richTextBox2;
 

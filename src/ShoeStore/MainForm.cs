@@ -76,6 +76,10 @@ namespace ShoeStore
             }
         }
         #endregion
+        public void dateInvoiceS_ValueChanged(object sender, EventArgs e)
+        {
+            SelectInvoiceList();
+        }
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             AddInvoiceForm Add = new AddInvoiceForm();

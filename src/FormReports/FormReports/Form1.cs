@@ -8,6 +8,39 @@ namespace ShoeStore
 {
     public partial class MainForm : Form
     {
+        // Открытие окна "Отчет движение товара"
+        private void D14_Click(object sender, EventArgs e)
+        {
+            Text = "Управление магазином - Отчет движение товара";
+            Sdate2.Value = DateTime.Now;
+            Podate2.Value = DateTime.Now;
+            BoxObject2.Items.Clear();
+            ObjectsIDList = new List<int>();
+            BoxObject2.Items.Add("Все");
+            ObjectsIDList.Add(-1);
+            SQLiteConnection Con = new SQLiteConnection(connectionString);
+            try
+            {
+                Con.Open();
+                SQLiteCommand Com = Con.CreateCommand();
+                Com.CommandText = "SELECT ID,NAME FROM OBJECTS ORDER by ID;";
+                IDataReader Read = Com.ExecuteReader();
+                while (Read.Read())
+                {
+                    BoxObject2.Items.Add(Convert.ToString(Read["NAME"]));
+                    ObjectsIDList.Add(Convert.ToInt32(Read["ID"]));
+                }
+                Read.Close();
+                Con.Close();
+            }
+            catch (SQLiteException)
+            {
+                MessageBox.Show("Ошибка подключения к базе данных");
+            }
+            BoxObject2.SelectedIndex = 0;
+            tabControle.SelectedTab = PageReportsMove;
+        }
+
         private void button23_Click(object sender, EventArgs e)
         {
             try

@@ -541,6 +541,19 @@ namespace ShoeStore
                 returnallcost.Text = Convert.ToString(Math.Ceiling(cost - (cost * sale / 100)));
             }
         }
+
+        private void print_check1(string date, string check, string articul, string name, string code, string size, string cost, string sale, string sum, string card, string bonus)
+        {
+            string[] lines = { textBox1.Text, textBox2.Text, textBox3.Text, "ТОВАРНЫЙ ЧЕК № " + check, date,
+                "Артикул: " + articul + "  Код: " + code, name, "Размер: " + size,
+                "Цена: " + cost, (card != "" ? "Скидка (баллы): " : "Скидка (%): ") + sale, "ИТОГО: " + sum,
+                card != "" ? "Карта: " + card : "", card != "" ? "Начислено баллов: " + bonus : "", "", "",
+                textBox6.Text, textBox7.Text, textBox8.Text, textBox4.Text };
+            fp = true;
+            printcheck = true;
+            myReader = new System.IO.StringReader(string.Join("\n", lines));
+            ThePrintDocument.Print();
+        }
     }
 
 

@@ -227,6 +227,36 @@ namespace ShoeStore
         {
         }
 
+        public void dateInvoiceInS_ValueChanged(object sender, EventArgs e)
+        {
+            listViewInvoiceIn.Items.Clear();
+            SQLiteConnection m_dbConnection = new SQLiteConnection(connectionString);
+            try
+            {
+                m_dbConnection.Open();
+                SQLiteCommand m_command = m_dbConnection.CreateCommand();
+                m_command.CommandText = "SELECT * FROM INVOICE_IN WHERE (ID_OBJECTS=@ID_OBJECTS OR SAVE_INVOICE>0) AND DATE >= @DATES AND DATE <= @DATEPO ORDER by ID ASC;";
+                m_command.Parameters.AddWithValue("DATES", DateTimeSQLiteStart(dateInvoiceInS.Value));
+                m_command.Parameters.AddWithValue("DATEPO", DateTimeSQLiteFinish(dateInvoiceInPo.Value));
+                m_command.Parameters.AddWithValue("ID_OBJECTS", KodObjects.Value);
+                IDataReader m_reader = m_command.ExecuteReader();
+                while (m_reader.Read())
+                {
+                    ListViewItem item = listViewInvoiceIn.Items.Add(Convert.ToDateTime(m_reader["DATE"]).ToString("dd.MM.yyyy HH:mm:ss"));
+                    item.SubItems.Add(Convert.ToString(m_reader["ID"]));
+                    item.SubItems.Add(Convert.ToInt32(m_reader["SAVE_INVOICE"]) > 0 ? "Проведен" : "");
+                }
+                m_reader.Close();
+                m_dbConnection.Close();
+            }
+            catch (SQLiteException)
+            {
+                MessageBox.Show("Ошибка подключения к базе данных");
+            }
+            for (int i = 0; i < listViewInvoiceIn.Columns.Count; i++)
+                listViewInvoiceIn.Columns[i].Width = -2;
+        }
+
         #endregion
         #region ДОБАВИТЬ НАКЛАДНУЮ
 
