@@ -2406,6 +2406,7 @@ namespace ShoeStore
             this.payssale.Name = "payssale";
             this.payssale.Size = new System.Drawing.Size(80, 20);
             this.payssale.TabIndex = 74;
+            this.payssale.Text = "0";
             this.payssale.Validating += new System.ComponentModel.CancelEventHandler(this.payssale_Validating);
             this.payssale.TextChanged += new System.EventHandler(this.payssale_TextChanged);
             // 
@@ -2754,6 +2755,7 @@ namespace ShoeStore
             this.returnsale.Name = "returnsale";
             this.returnsale.Size = new System.Drawing.Size(80, 20);
             this.returnsale.TabIndex = 91;
+            this.returnsale.Text = "0";
             this.returnsale.Validating += new System.ComponentModel.CancelEventHandler(this.returnsale_Validating);
             // 
             // label236
@@ -2974,6 +2976,7 @@ namespace ShoeStore
             this.exchangesale.Name = "exchangesale";
             this.exchangesale.Size = new System.Drawing.Size(70, 20);
             this.exchangesale.TabIndex = 104;
+            this.exchangesale.Text = "0";
             this.exchangesale.Validating += new System.ComponentModel.CancelEventHandler(this.exchangesale_Validating);
             // 
             // label246
@@ -3084,6 +3087,7 @@ namespace ShoeStore
             this.exchangesale1.Name = "exchangesale1";
             this.exchangesale1.Size = new System.Drawing.Size(70, 20);
             this.exchangesale1.TabIndex = 111;
+            this.exchangesale1.Text = "0";
             this.exchangesale1.Validating += new System.ComponentModel.CancelEventHandler(this.exchangesale1_Validating);
             // 
             // label253
