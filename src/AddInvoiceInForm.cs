@@ -42,6 +42,11 @@ namespace ShoeStore
         {
             List<string> list = new List<string>();
             foreach (int i in BoxObjects.CheckedIndices) list.Add(ObjectsID[i]);
+            if (list.Count == 0)
+            {
+                MessageBox.Show("Заполните все поля");
+                return;
+            }
             MainForm owner = (MainForm)this.Owner;
             SQLiteConnection connect = new SQLiteConnection(owner.connectionString);
             try
