@@ -204,7 +204,8 @@ namespace ShoeStore.Tests
         {
             using (var ui = new Ui())
             {
-                ui.Exec("INSERT INTO OBJECTS VALUES (1, 'Центр', ''); INSERT INTO USER_GROUP (ID, NAME, D16, D18, D25, D26) VALUES (2, 'Магазины', 1, 1, 1, 1);");
+                ui.Exec("INSERT INTO OBJECTS VALUES (1, 'Центр', ''); INSERT INTO USER_GROUP (ID, NAME, D16, D18, D26) VALUES (2, 'Магазины', 1, 1, 1);");
+                ui.Exec("INSERT INTO EXPENSE (ID, ID_OBJECTS, TYPE, CASHMEMO, DATE, ARTICUL, NAME, CODE, SIZE, COST, SALE, COSTSALE, COUNT) VALUES ('1|1|1', 1, 1, 5, @p0, 101, 'Туфли', 7, 40, 1000, 10, 900, 1);", DateTime.Now.ToString("yyyy-MM-dd 10:00:00"));
                 ui.Exec("INSERT INTO USERS (ID, NAME, PASSWORD, ID_GROUP, ENABLED) VALUES (1, 'admin', 'a', 1, 1), (2, 'shop', 's', 2, 1);");
                 ui.Start(f =>
                 {
@@ -214,7 +215,9 @@ namespace ShoeStore.Tests
                 });
                 Assert.Equal("shop", ui.Main.ActivUser);
                 ui.Click("D18");
-                Assert.Equal(new[] { "Продажа", "Возврат" }, ui.Get<ComboBox>("TypeMag").Items.Cast<string>());
+                Assert.Equal(new[] { "Возврат" }, ui.Get<ComboBox>("TypeMag").Items.Cast<string>());
+                Oper(ui, 0, DateTime.Now, "Magchek", "5");
+                Assert.Equal("Туфли", ui.Get<TextBox>("Magname").Text);
                 Oper(ui, 0, null, "Magchek", "1", "Magart", "");
                 ui.Click("button20");
                 Assert.Contains("Заполните все поля", ui.Messages);

@@ -47,7 +47,7 @@ namespace ShoeStore
         private void Magchek_Validating(object sender, CancelEventArgs e)
         {
             if (Magchek.Text != "")
-                if (TypeMag.SelectedIndex > 0) 
+                if (TypeMag.Text != "Продажа")
                 {
                     try
                     {
