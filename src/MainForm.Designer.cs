@@ -211,7 +211,7 @@ namespace ShoeStore
 			excel.SetColumnWidth("A1", 20);
 			excel.SetColumnWidth("B1", 30);
 			if (BoxObject2.Text != "Все")
-				excel.SetValue("A2", "По объекту : " + BoxObject.Text);
+				excel.SetValue("A2", "По объекту : " + BoxObject2.Text);
 			else
 				excel.SetValue("A2", "По всем объектам");
 			int n = 3;

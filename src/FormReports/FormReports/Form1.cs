@@ -103,7 +103,7 @@ namespace ShoeStore
 
                 lines.Add("Движение товара за преиод с " + Sdate2.Value.ToString("dd.MM.yyyy") + " по " + Podate2.Value.ToString("dd.MM.yyyy"));
                 if (BoxObject2.Text != "Все")
-                    lines.Add("По объекту : " + BoxObject.Text);
+                    lines.Add("По объекту : " + BoxObject2.Text);
                 else lines.Add("По всем объектам");
 
 
