@@ -399,7 +399,7 @@ namespace ShoeStore
                         if (!(DBNull.Value == reader["IMG"]))
                         {
                             byte[] Image_byte = (byte[])reader[6];
-                            SQLiteParameter Image_param = new SQLiteParameter("@img", System.Data.DbType.Binary);
+                            SQLiteParameter Image_param = new SQLiteParameter("@IMG", System.Data.DbType.Binary);
 
                             Image_param.Value = Image_byte;
                             backup_cmd.Parameters.Add(Image_param);

@@ -2108,7 +2108,7 @@ namespace ShoeStore
             this.button34.Size = new System.Drawing.Size(340, 25);
             this.button34.TabIndex = 55;
             this.button34.Tag = "1";
-            this.button34.Text = "Цены: из выбранной базы в эту";
+            this.button34.Text = "Цены: из этой базы в выбранную";
             this.button34.UseVisualStyleBackColor = true;
             this.button34.Click += new System.EventHandler(this.button34_Click);
             // 
@@ -2119,7 +2119,7 @@ namespace ShoeStore
             this.button35.Size = new System.Drawing.Size(300, 25);
             this.button35.TabIndex = 56;
             this.button35.Tag = "2";
-            this.button35.Text = "Цены: из этой базы в выбранную";
+            this.button35.Text = "Цены: из выбранной базы в эту";
             this.button35.UseVisualStyleBackColor = true;
             this.button35.Click += new System.EventHandler(this.button34_Click);
             // 
@@ -2137,7 +2137,7 @@ namespace ShoeStore
             this.button36.Size = new System.Drawing.Size(340, 25);
             this.button36.TabIndex = 57;
             this.button36.Tag = "1";
-            this.button36.Text = "Товары с кодом: из выбранной базы в эту";
+            this.button36.Text = "Товары с кодом: из этой базы в выбранную";
             this.button36.UseVisualStyleBackColor = true;
             this.button36.Click += new System.EventHandler(this.button34_Click_1);
             // 
@@ -2148,7 +2148,7 @@ namespace ShoeStore
             this.button37.Size = new System.Drawing.Size(340, 25);
             this.button37.TabIndex = 58;
             this.button37.Tag = "2";
-            this.button37.Text = "Товары с кодом: из этой базы в выбранную";
+            this.button37.Text = "Товары с кодом: из выбранной базы в эту";
             this.button37.UseVisualStyleBackColor = true;
             this.button37.Click += new System.EventHandler(this.button34_Click_1);
             // 
