@@ -2058,16 +2058,16 @@ namespace ShoeStore
             // 
             // labelextend
             // 
-            this.labelextend.Location = new System.Drawing.Point(616, 6);
+            this.labelextend.Location = new System.Drawing.Point(6, 215);
             this.labelextend.Name = "labelextend";
-            this.labelextend.Size = new System.Drawing.Size(150, 16);
+            this.labelextend.Size = new System.Drawing.Size(600, 16);
             this.labelextend.Text = "";
             // 
             // labelComing
             // 
-            this.labelComing.Location = new System.Drawing.Point(776, 6);
+            this.labelComing.Location = new System.Drawing.Point(6, 195);
             this.labelComing.Name = "labelComing";
-            this.labelComing.Size = new System.Drawing.Size(250, 16);
+            this.labelComing.Size = new System.Drawing.Size(600, 16);
             this.labelComing.Text = "";
             // 
             // button31
@@ -2089,16 +2089,16 @@ namespace ShoeStore
             // 
             // labelInvoice
             // 
-            this.labelInvoice.Location = new System.Drawing.Point(616, 39);
+            this.labelInvoice.Location = new System.Drawing.Point(6, 235);
             this.labelInvoice.Name = "labelInvoice";
-            this.labelInvoice.Size = new System.Drawing.Size(150, 16);
+            this.labelInvoice.Size = new System.Drawing.Size(600, 16);
             this.labelInvoice.Text = "";
             // 
             // labelInvoiceList
             // 
-            this.labelInvoiceList.Location = new System.Drawing.Point(776, 39);
+            this.labelInvoiceList.Location = new System.Drawing.Point(6, 255);
             this.labelInvoiceList.Name = "labelInvoiceList";
-            this.labelInvoiceList.Size = new System.Drawing.Size(250, 16);
+            this.labelInvoiceList.Size = new System.Drawing.Size(600, 16);
             this.labelInvoiceList.Text = "";
             // 
             // button34
@@ -2154,9 +2154,9 @@ namespace ShoeStore
             // 
             // labelTovar
             // 
-            this.labelTovar.Location = new System.Drawing.Point(706, 105);
+            this.labelTovar.Location = new System.Drawing.Point(6, 275);
             this.labelTovar.Name = "labelTovar";
-            this.labelTovar.Size = new System.Drawing.Size(250, 16);
+            this.labelTovar.Size = new System.Drawing.Size(600, 16);
             this.labelTovar.Text = "";
             // 
             // label217
