@@ -38,6 +38,8 @@ namespace ShoeStore.Tests
             DbFolder = Path.Combine(Path.GetTempPath(), "shoestore-tests", Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             ConnectionString = MakeDb(DbFolder);
             File.Delete(Ini);
+            // Mono's file dialog hangs when the folder it remembers is gone: the tests start it afresh.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
             new aejw.cIni(Ini).WriteValue("DB", "pathSqlite", DbFolder);
             timer.Tick += Tick;
             timer.Start();
