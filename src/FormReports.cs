@@ -7,6 +7,7 @@ namespace ShoeStore
         public FormReports()
         {
             InitializeComponent();
+            Shown += (s, e) => { ReportsBox.Select(0, 0); ReportsBox.ScrollToCaret(); };
         }
     }
 }

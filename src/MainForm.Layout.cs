@@ -503,7 +503,6 @@ namespace ShoeStore
             this.columnHeader31 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader32 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader33 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader34 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader35 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader36 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader37 = new System.Windows.Forms.ColumnHeader();
@@ -512,7 +511,6 @@ namespace ShoeStore
             this.columnHeader40 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader41 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader42 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader43 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader44 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader45 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader46 = new System.Windows.Forms.ColumnHeader();
@@ -546,7 +544,6 @@ namespace ShoeStore
             this.columnHeader74 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader75 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader76 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader77 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader78 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader79 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader80 = new System.Windows.Forms.ColumnHeader();
@@ -2168,6 +2165,7 @@ namespace ShoeStore
             // 
             // Sdate3
             // 
+            this.Sdate3.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.Sdate3.Location = new System.Drawing.Point(6, 158);
             this.Sdate3.Name = "Sdate3";
             this.Sdate3.Size = new System.Drawing.Size(140, 20);
@@ -2182,6 +2180,7 @@ namespace ShoeStore
             // 
             // Podate3
             // 
+            this.Podate3.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.Podate3.Location = new System.Drawing.Point(156, 158);
             this.Podate3.Name = "Podate3";
             this.Podate3.Size = new System.Drawing.Size(140, 20);
@@ -2495,7 +2494,6 @@ namespace ShoeStore
             this.listViewPays.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader32,
             this.columnHeader33,
-            this.columnHeader34,
             this.columnHeader35,
             this.columnHeader36,
             this.columnHeader37,
@@ -2504,7 +2502,6 @@ namespace ShoeStore
             this.columnHeader40,
             this.columnHeader41,
             this.columnHeader42,
-            this.columnHeader43,
             this.columnHeader44});
             this.listViewPays.ContextMenuStrip = this.contextMenuPays;
             this.listViewPays.FullRowSelect = true;
@@ -2526,11 +2523,6 @@ namespace ShoeStore
             // 
             this.columnHeader33.Text = "Карта";
             this.columnHeader33.Width = 90;
-            // 
-            // columnHeader34
-            // 
-            this.columnHeader34.Text = "";
-            this.columnHeader34.Width = 0;
             // 
             // columnHeader35
             // 
@@ -2571,11 +2563,6 @@ namespace ShoeStore
             // 
             this.columnHeader42.Text = "Баллы";
             this.columnHeader42.Width = 60;
-            // 
-            // columnHeader43
-            // 
-            this.columnHeader43.Text = "";
-            this.columnHeader43.Width = 0;
             // 
             // columnHeader44
             // 
@@ -2636,6 +2623,7 @@ namespace ShoeStore
             // 
             // returndate
             // 
+            this.returndate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.returndate.Location = new System.Drawing.Point(6, 26);
             this.returndate.Name = "returndate";
             this.returndate.Size = new System.Drawing.Size(140, 20);
@@ -2850,6 +2838,7 @@ namespace ShoeStore
             // 
             // exchangedate
             // 
+            this.exchangedate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.exchangedate.Location = new System.Drawing.Point(6, 26);
             this.exchangedate.Name = "exchangedate";
             this.exchangedate.Size = new System.Drawing.Size(140, 20);
@@ -3182,6 +3171,7 @@ namespace ShoeStore
             // 
             // Sdate
             // 
+            this.Sdate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.Sdate.Location = new System.Drawing.Point(216, 26);
             this.Sdate.Name = "Sdate";
             this.Sdate.Size = new System.Drawing.Size(140, 20);
@@ -3205,6 +3195,7 @@ namespace ShoeStore
             // 
             // Podate
             // 
+            this.Podate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.Podate.Location = new System.Drawing.Point(0, 20);
             this.Podate.Name = "Podate";
             this.Podate.Size = new System.Drawing.Size(140, 20);
@@ -3297,6 +3288,7 @@ namespace ShoeStore
             // 
             // dateTail
             // 
+            this.dateTail.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTail.Location = new System.Drawing.Point(316, 26);
             this.dateTail.Name = "dateTail";
             this.dateTail.Size = new System.Drawing.Size(140, 20);
@@ -3457,6 +3449,7 @@ namespace ShoeStore
             // 
             // Sdate2
             // 
+            this.Sdate2.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.Sdate2.Location = new System.Drawing.Point(336, 26);
             this.Sdate2.Name = "Sdate2";
             this.Sdate2.Size = new System.Drawing.Size(140, 20);
@@ -3471,6 +3464,7 @@ namespace ShoeStore
             // 
             // Podate2
             // 
+            this.Podate2.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.Podate2.Location = new System.Drawing.Point(486, 26);
             this.Podate2.Name = "Podate2";
             this.Podate2.Size = new System.Drawing.Size(140, 20);
@@ -3790,6 +3784,7 @@ namespace ShoeStore
             // 
             // restDate
             // 
+            this.restDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.restDate.Location = new System.Drawing.Point(686, 26);
             this.restDate.Name = "restDate";
             this.restDate.Size = new System.Drawing.Size(140, 20);
@@ -3931,6 +3926,7 @@ namespace ShoeStore
             // 
             // dateObjects
             // 
+            this.dateObjects.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateObjects.Location = new System.Drawing.Point(216, 26);
             this.dateObjects.Name = "dateObjects";
             this.dateObjects.Size = new System.Drawing.Size(140, 20);
@@ -4079,6 +4075,7 @@ namespace ShoeStore
             // 
             // Magdate
             // 
+            this.Magdate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.Magdate.Location = new System.Drawing.Point(776, 75);
             this.Magdate.Name = "Magdate";
             this.Magdate.Size = new System.Drawing.Size(140, 20);
@@ -4434,6 +4431,7 @@ namespace ShoeStore
             // 
             // dateInvoiceS
             // 
+            this.dateInvoiceS.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateInvoiceS.Location = new System.Drawing.Point(6, 51);
             this.dateInvoiceS.Name = "dateInvoiceS";
             this.dateInvoiceS.Size = new System.Drawing.Size(140, 20);
@@ -4448,6 +4446,7 @@ namespace ShoeStore
             // 
             // dateInvoicePo
             // 
+            this.dateInvoicePo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateInvoicePo.Location = new System.Drawing.Point(156, 51);
             this.dateInvoicePo.Name = "dateInvoicePo";
             this.dateInvoicePo.Size = new System.Drawing.Size(140, 20);
@@ -4791,7 +4790,6 @@ namespace ShoeStore
             this.columnHeader74,
             this.columnHeader75,
             this.columnHeader76,
-            this.columnHeader77,
             this.columnHeader78});
             this.listViewInvoiceProdukt.ContextMenuStrip = this.contextMenuInvoiceProdukt;
             this.listViewInvoiceProdukt.FullRowSelect = true;
@@ -4838,11 +4836,6 @@ namespace ShoeStore
             // 
             this.columnHeader76.Text = "Исправление";
             this.columnHeader76.Width = 100;
-            // 
-            // columnHeader77
-            // 
-            this.columnHeader77.Text = "";
-            this.columnHeader77.Width = 0;
             // 
             // columnHeader78
             // 
@@ -4914,6 +4907,7 @@ namespace ShoeStore
             // 
             // dateInvoiceInS
             // 
+            this.dateInvoiceInS.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateInvoiceInS.Location = new System.Drawing.Point(6, 51);
             this.dateInvoiceInS.Name = "dateInvoiceInS";
             this.dateInvoiceInS.Size = new System.Drawing.Size(140, 20);
@@ -4928,6 +4922,7 @@ namespace ShoeStore
             // 
             // dateInvoiceInPo
             // 
+            this.dateInvoiceInPo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateInvoiceInPo.Location = new System.Drawing.Point(156, 51);
             this.dateInvoiceInPo.Name = "dateInvoiceInPo";
             this.dateInvoiceInPo.Size = new System.Drawing.Size(140, 20);
@@ -5908,7 +5903,6 @@ namespace ShoeStore
         private System.Windows.Forms.ColumnHeader columnHeader31;
         private System.Windows.Forms.ColumnHeader columnHeader32;
         private System.Windows.Forms.ColumnHeader columnHeader33;
-        private System.Windows.Forms.ColumnHeader columnHeader34;
         private System.Windows.Forms.ColumnHeader columnHeader35;
         private System.Windows.Forms.ColumnHeader columnHeader36;
         private System.Windows.Forms.ColumnHeader columnHeader37;
@@ -5917,7 +5911,6 @@ namespace ShoeStore
         private System.Windows.Forms.ColumnHeader columnHeader40;
         private System.Windows.Forms.ColumnHeader columnHeader41;
         private System.Windows.Forms.ColumnHeader columnHeader42;
-        private System.Windows.Forms.ColumnHeader columnHeader43;
         private System.Windows.Forms.ColumnHeader columnHeader44;
         private System.Windows.Forms.ColumnHeader columnHeader45;
         private System.Windows.Forms.ColumnHeader columnHeader46;
@@ -5951,7 +5944,6 @@ namespace ShoeStore
         private System.Windows.Forms.ColumnHeader columnHeader74;
         private System.Windows.Forms.ColumnHeader columnHeader75;
         private System.Windows.Forms.ColumnHeader columnHeader76;
-        private System.Windows.Forms.ColumnHeader columnHeader77;
         private System.Windows.Forms.ColumnHeader columnHeader78;
         private System.Windows.Forms.ColumnHeader columnHeader79;
         private System.Windows.Forms.ColumnHeader columnHeader80;

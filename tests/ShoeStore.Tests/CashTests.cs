@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,9 +36,9 @@ namespace ShoeStore.Tests
                     check, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), card, sale, costsale);
         }
 
-        // Text (without white space: small fonts split words) of the first PDF printed after `since` that holds `text`;
-        // CUPS-PDF writes them a little later.
-        static string Printed(DateTime since, string text)
+        // Text (without white space: small fonts split words) of the first PDF printed after `since` that holds `text`,
+        // or that PDF's pdftotext output with `options`; CUPS-PDF writes them a little later.
+        static string Printed(DateTime since, string text, string options = "")
         {
             var end = DateTime.Now.AddSeconds(30);
             while (DateTime.Now < end)
@@ -47,7 +49,10 @@ namespace ShoeStore.Tests
                     var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + f + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false });
                     var s = string.Concat(p.StandardOutput.ReadToEnd().Where(c => !char.IsWhiteSpace(c)));
                     p.WaitForExit();
-                    if (s.Contains(text.Replace(" ", ""))) return s;
+                    if (!s.Contains(text.Replace(" ", ""))) continue;
+                    if (options == "") return s;
+                    p = Process.Start(new ProcessStartInfo("pdftotext", options + " \"" + f + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                    return p.StandardOutput.ReadToEnd();
                 }
                 Ui.Pump(() => false, 300);
             }
@@ -79,7 +84,10 @@ namespace ShoeStore.Tests
                 ui.Click("button_add_pays");
                 Good(ui, "102", "7", "42");
                 ui.Click("button_add_pays");
-                Assert.Equal(2, ui.List("listViewPays").Items.Count);
+                var pays = ui.List("listViewPays");
+                Assert.Equal(2, pays.Items.Count);
+                Assert.Equal("Чек=1;Карта=12345;Артикул=101;Наименование=Туфли летние;Код=5;Размер=38;Цена=1000;Скидка=0;Сумма=1000;Баллы=50;Ручная=False",
+                    string.Join(";", pays.Columns.Cast<ColumnHeader>().Select(c => c.Text + "=" + pays.Items[0].SubItems[c.Index].Text)));
                 string sum = null, bonus = null;
                 ui.Dialogs[typeof(FormPays)] = f =>
                 {
@@ -101,6 +109,10 @@ namespace ShoeStore.Tests
                 Assert.NotNull(pdf);
                 Assert.Contains("Ботинкизимние", pdf);
                 Assert.Contains("ИТОГО:2000", pdf);
+                // the size prints with the goods lines, above the price, not over it
+                var words = Printed(since, "Артикул: 102  Код: 7", "-bbox");
+                Func<string, int, double> y = (w, i) => double.Parse(Regex.Match(words, "yMin=\"([0-9.]+)\" xMax=\"[0-9.]+\" yMax=\"([0-9.]+)\">" + w).Groups[i].Value, CultureInfo.InvariantCulture);
+                Assert.True(y("Разм", 2) <= y("Цена:", 1));
             }
         }
 

@@ -545,7 +545,7 @@ namespace ShoeStore
         private void print_check1(string date, string check, string articul, string name, string code, string size, string cost, string sale, string sum, string card, string bonus)
         {
             string[] lines = { textBox1.Text, textBox2.Text, textBox3.Text, "ТОВАРНЫЙ ЧЕК № " + check, date,
-                "Артикул: " + articul + "  Код: " + code, name, "Размер: " + size,
+                "Артикул: " + articul + "  Код: " + code + "  Размер: " + size, name, "",
                 "Цена: " + cost, (card != "" ? "Скидка (баллы): " : "Скидка (%): ") + sale, "ИТОГО: " + sum,
                 card != "" ? "Карта: " + card : "", card != "" ? "Начислено баллов: " + bonus : "", "", "",
                 textBox6.Text, textBox7.Text, textBox8.Text, textBox4.Text };
