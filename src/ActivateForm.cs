@@ -62,6 +62,7 @@ namespace ShoeStore
             
             catch (SQLiteException)
             {
+                conn.Close();
                 System.Windows.Forms.MessageBox.Show("Ошибка подключения к базе данных");
             }
         }
@@ -89,14 +90,27 @@ namespace ShoeStore
                 else
                 {
                     cmd = conn.CreateCommand();
-                    cmd.CommandText = "SELECT * FROM Users WHERE Name = @name AND Password = @password AND ENABLED = 1;";
+                    cmd.CommandText = "SELECT * FROM Users WHERE Name = @name AND ENABLED = 1;";
                     cmd.Parameters.AddWithValue("@name", BoxUser.Text);
-                    cmd.Parameters.AddWithValue("@password", textPassword.Text);
                     dataReader = cmd.ExecuteReader();
-                    if (dataReader.Read())
+                    bool found = false;
+                    while (!found && dataReader.Read())
+                        found = UserForm.CheckPassword(textPassword.Text, Convert.ToString(dataReader["PASSWORD"]));
+                    if (found)
                     {
                         string vGr = Convert.ToString(dataReader["ID_GROUP"]);
+                        string vPassword = Convert.ToString(dataReader["PASSWORD"]);
+                        string vId = Convert.ToString(dataReader["ID"]);
                         dataReader.Close();
+                        // пароль, записанный открытым текстом, заменяем его хэшем
+                        if (!vPassword.StartsWith("PBKDF2:"))
+                        {
+                            cmd = conn.CreateCommand();
+                            cmd.CommandText = "UPDATE USERS SET PASSWORD = @password WHERE ID = @id;";
+                            cmd.Parameters.AddWithValue("@password", UserForm.HashPassword(textPassword.Text));
+                            cmd.Parameters.AddWithValue("@id", vId);
+                            cmd.ExecuteNonQuery();
+                        }
                         ((MainForm)this.Owner).UserNot = false;
                         ((MainForm)this.Owner).ActivUser = BoxUser.Text;
                         cmd = conn.CreateCommand();
@@ -159,6 +173,8 @@ namespace ShoeStore
                             else ((MainForm)this.Owner).D22.Visible = false;
                             if (Convert.ToInt16(dataReader["D23"]) == 1) ((MainForm)this.Owner).D23.Visible = true;
                             else ((MainForm)this.Owner).D23.Visible = false;
+                            if (Convert.ToInt16(dataReader["D24"]) == 1) ((MainForm)this.Owner).D24.Visible = true;
+                            else ((MainForm)this.Owner).D24.Visible = false;
                             if (Convert.ToInt16(dataReader["D25"]) == 1) ((MainForm)this.Owner).operPay = true;
                             else ((MainForm)this.Owner).operPay = false;
                             if (Convert.ToInt16(dataReader["D26"]) == 1) ((MainForm)this.Owner).operReturn = true;
@@ -188,6 +204,7 @@ namespace ShoeStore
             
             catch (SQLiteException)
             {
+                conn.Close();
                 System.Windows.Forms.MessageBox.Show("Ошибка подключения к базе данных");
             }
             

@@ -407,6 +407,8 @@ namespace ShoeStore
                 }
                 catch (Exception ex)
                 {
+                    // записанные строки убираем из списка, чтобы повторное сохранение их не задвоило
+                    for (int i = 0; i < Counter; i++) listViewMag.Items.RemoveAt(0);
                     MessageBox.Show("Ошибка записи обмена");
                     MessageBox.Show(ex.Message);
                 }
@@ -425,7 +427,7 @@ namespace ShoeStore
                     command.Parameters.AddWithValue("DATES", DateTimeSQLiteStart(returndate.Value));
                     command.Parameters.AddWithValue("DATEPO", DateTimeSQLiteFinish(returndate.Value));
                     command.Parameters.AddWithValue("ID_OBJECTS", KodObjects.Value);
-                    command.Parameters.AddWithValue("CASHMEMO", Convert.ToInt32(returncheck.Text));
+                    command.Parameters.AddWithValue("CASHMEMO", returncheck.Text); // пустой или нечисловой номер не найдёт продажи
                     System.Data.IDataReader reader = command.ExecuteReader();
                     if (reader.Read())
                     {
@@ -437,6 +439,10 @@ namespace ShoeStore
                         returnsale.Text = Convert.ToString(reader["SALE"]);
                         returnallcost.Text = Convert.ToString(reader["COSTSALE"]);
                         returncard.Text = Convert.ToString(reader["CLIENT"]);
+                    }
+                    else
+                    {
+                        returnart.Clear(); returnname.Clear(); returnkod.Clear(); returnsize.Clear(); returncost.Clear(); returnsale.Text = "0"; returnallcost.Clear(); returncard.Clear();
                     }
                     reader.Close();
                     connection.Close();

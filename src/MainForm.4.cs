@@ -103,12 +103,13 @@ namespace ShoeStore
 
         private void button30_Click(object sender, EventArgs e)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
+            SQLiteTransaction transaction = null;
             try
             {
-                SQLiteConnection conn;
-
-                conn = new SQLiteConnection(connectionString);
                 conn.Open();
+                // строки накладной заменяются целиком или, при ошибке, остаются прежними
+                transaction = conn.BeginTransaction();
                 SQLiteCommand command;
                 
                 string KOD_INVOICE = InvoiceIn.Text;
@@ -177,11 +178,14 @@ namespace ShoeStore
                         command.ExecuteNonQuery();
                     }
                 }
+                transaction.Commit();
                 conn.Close();
                 MessageBox.Show("Данные сохранены");
             }
             catch (System.Data.SQLite.SQLiteException)
             {
+                if (transaction != null) transaction.Rollback();
+                conn.Close();
                 MessageBox.Show("Ошибка подключения к базе данных");
             }
         }

@@ -487,6 +487,9 @@ namespace ShoeStore
 					}
 					myConnection.Open();
 					myConnection2.Open();
+					// цены заменяются целиком или, при ошибке, остаются прежними
+					var transaction = myConnection.BeginTransaction();
+					System.Data.SQLite.SQLiteDataReader myReader = null;
 
 					try
 					{
@@ -501,7 +504,7 @@ namespace ShoeStore
 						var myCommand = myConnection2.CreateCommand();
 						myCommand.CommandText = "SELECT * FROM PRICE;";
 
-						var myReader = myCommand.ExecuteReader();
+						myReader = myCommand.ExecuteReader();
 						while (myReader.Read())
 						{
 							myCommand2 = myConnection.CreateCommand();
@@ -516,13 +519,18 @@ namespace ShoeStore
 							itm++;
 						}
 						myReader.Close();
+						transaction.Commit();
 						myConnection2.Close();
 						myConnection.Close();
 						labelTovar.Text = "Синхронизации справочника цены товаров завершена :" + Convert.ToString(itm);
 
 					}
-					catch (System.Data.SQLite.SQLiteException ex)
+					catch (Exception)
 					{
+						if (myReader != null) myReader.Close();
+						transaction.Rollback();
+						myConnection2.Close();
+						myConnection.Close();
 						System.Windows.Forms.MessageBox.Show("Ошибка синхронизации справочника товаров");
 					}
 				}

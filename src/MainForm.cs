@@ -361,7 +361,7 @@ namespace ShoeStore
 			    
 			    cmd = sqlt.CreateCommand();	
 				// Запрос на выборку данных
-				cmd.CommandText = "SELECT USERS.NAME,USER_GROUP.NAME AS GROUP_NAME,USERS.ID,USER_GROUP.ID AS GROUP_ID,USERS.PASSWORD FROM USERS,USER_GROUP WHERE USERS.ID_GROUP=USER_GROUP.ID AND USERS.ENABLED = 1;";				
+				cmd.CommandText = "SELECT USERS.NAME,USER_GROUP.NAME AS GROUP_NAME,USERS.ID,USER_GROUP.ID AS GROUP_ID FROM USERS,USER_GROUP WHERE USERS.ID_GROUP=USER_GROUP.ID AND USERS.ENABLED = 1;";				
 				reader = cmd.ExecuteReader();	
 				// Заполняем список данными из бд
 				while (reader.Read())
@@ -372,7 +372,7 @@ namespace ShoeStore
 					listViewUser.Items[index].SubItems.Add(Convert.ToString(reader["GROUP_NAME"]));
 					listViewUser.Items[index].SubItems.Add(Convert.ToString(reader["ID"]));
 					listViewUser.Items[index].SubItems.Add(Convert.ToString(reader["GROUP_ID"]));
-					listViewUser.Items[index].SubItems.Add(Convert.ToString(reader["PASSWORD"]));
+					listViewUser.Items[index].SubItems.Add(""); // пароль не показывается: в базе только его хэш
 				}				
 				reader.Close();	
 				// Закрываем подключение

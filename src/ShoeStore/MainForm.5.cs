@@ -66,12 +66,12 @@ namespace ShoeStore
 
         private void toolStripButton13_Click(System.Object sender, System.EventArgs e)
         {
-            if (listViewInvoice.SelectedItems.Count > 0)
-                if (listViewInvoice.Items[listViewInvoice.SelectedIndices[0]].SubItems[5].Text == "")
-                {
-                    MessageBox.Show("Следует сначала провести накладную");
-                    return;
-                }
+            if (listViewInvoice.SelectedItems.Count == 0) return;
+            if (listViewInvoice.Items[listViewInvoice.SelectedIndices[0]].SubItems[5].Text == "")
+            {
+                MessageBox.Show("Следует сначала провести накладную");
+                return;
+            }
 
             try
             {
@@ -285,14 +285,15 @@ namespace ShoeStore
                 ufedit.edit = true;
                 ufedit.connectionString = connectionString;
                 ufedit.TovarID = listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[7].Text;
-                ufedit.BoxCode.Value = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].Text);
+                // пустой текст списка (NULL в базе) оставляет поле диалога пустым
+                if (listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].Text != "") ufedit.BoxCode.Value = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].Text);
                 ufedit.BoxName.Text = listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[1].Text;
-                ufedit.BoxKod.Value = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[2].Text);
+                if (listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[2].Text != "") ufedit.BoxKod.Value = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[2].Text);
                 ufedit.BoxArticul.Text = listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[3].Text;
-                ufedit.BoxPol.SelectedIndex = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[8].Text) - 1;
-                ufedit.BoxSizon.SelectedIndex = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[9].Text) - 1;
-                ufedit.BoxYear.Value = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[6].Text);
-                ufedit.foto = Convert.ToBoolean(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[10].Text);
+                if (listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[8].Text != "") ufedit.BoxPol.SelectedIndex = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[8].Text) - 1;
+                if (listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[9].Text != "") ufedit.BoxSizon.SelectedIndex = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[9].Text) - 1;
+                if (listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[6].Text != "") ufedit.BoxYear.Value = Convert.ToInt32(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[6].Text);
+                if (listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[10].Text != "") ufedit.foto = Convert.ToBoolean(listViewTovarCode.Items[listViewTovarCode.SelectedIndices[0]].SubItems[10].Text);
                 if (ufedit.foto)
                 {
                     SQLiteConnection myconnect = new SQLiteConnection(connectionString);

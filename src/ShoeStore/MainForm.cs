@@ -311,6 +311,7 @@ namespace ShoeStore
                         command.Parameters.AddWithValue("ID_INVOICE", BoxInvoiceName.Text);
                         command.Parameters.AddWithValue("ID", listViewInvoiceProdukt.Items[listViewInvoiceProdukt.SelectedIndices[0]].SubItems[7].Text);
                         command.ExecuteNonQuery();
+                        labelInvoiceCount.Text = Convert.ToString(Convert.ToInt32(labelInvoiceCount.Text) - Convert.ToInt32(listViewInvoiceProdukt.Items[listViewInvoiceProdukt.SelectedIndices[0]].SubItems[4].Text));
                         listViewInvoiceProdukt.Items[listViewInvoiceProdukt.SelectedIndices[0]].Remove();
                         if (listViewInvoiceProdukt.Items.Count > 0)
                         {

@@ -10,7 +10,7 @@ namespace ShoeStore
         private void button4_Click(object sender, EventArgs e)
         {
             System.Data.SQLite.SQLiteCommand Com;
-            System.Data.IDataReader Read;
+            System.Data.IDataReader Read = null;
             int Col = 0;
 
             // Если список накладной пуст, требуем наполнить
@@ -255,6 +255,15 @@ namespace ShoeStore
                     }
                     catch (System.Data.SQLite.SQLiteException x)
                     {
+                        // транзакцию, начатую пакетом, откатываем: закрытие соединения её не снимает
+                        if (Read != null) Read.Close();
+                        if (Con.State == System.Data.ConnectionState.Open && !Con.AutoCommit)
+                        {
+                            Com = Con.CreateCommand();
+                            Com.CommandText = "ROLLBACK;";
+                            Com.ExecuteNonQuery();
+                        }
+                        Con.Close();
                         MessageBox.Show(x.Message);
                     }
                 }

@@ -196,6 +196,16 @@ namespace ShoeStore.Tests
                 Assert.Equal("1:11:102:1200 3:13:102:1200", Rows(ui, "EXPENSE", "2024-03-05"));
                 Assert.Equal("2:5:101:900 3:6:101:2000", Rows(ui, "COMING", "2024-03-05"));
                 Assert.Equal("2024-03-04 00:00:00", ui.Scalar("SELECT DATE_DP FROM COMING WHERE TYPE = 2"));
+
+                // A row that can't be saved stops the saving; the rows saved before it leave the list, so saving again adds no duplicate.
+                Oper(ui, 0, null, "Magchek", "14", "Magart", "101", "Magkod", "1", "Magsize", "40", "Magcost", "100", "Magsale", "0");
+                ui.Click("button20");
+                Oper(ui, 0, null, "Magchek", "x", "Magart", "101", "Magkod", "1", "Magsize", "40", "Magcost", "100", "Magsale", "0");
+                ui.Click("button20");
+                ui.Click("button21");
+                Assert.Contains("Ошибка записи обмена", ui.Messages);
+                Assert.Equal(new[] { "x" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(1, ui.Count("SELECT COUNT(*) FROM EXPENSE WHERE CASHMEMO = 14"));
             }
         }
 
@@ -218,6 +228,8 @@ namespace ShoeStore.Tests
                 Assert.Equal(new[] { "Возврат" }, ui.Get<ComboBox>("TypeMag").Items.Cast<string>());
                 Oper(ui, 0, DateTime.Now, "Magchek", "5");
                 Assert.Equal("Туфли", ui.Get<TextBox>("Magname").Text);
+                Oper(ui, 0, null, "Magchek", "x");  // not a number: no sale, the fields are cleared
+                Assert.Equal("", ui.Get<TextBox>("Magname").Text);
                 Oper(ui, 0, null, "Magchek", "1", "Magart", "");
                 ui.Click("button20");
                 Assert.Contains("Заполните все поля", ui.Messages);

@@ -182,6 +182,9 @@ namespace ShoeStore.Tests
                 Assert.Equal("Туфли летние", ui.Get<TextBox>("returnname").Text);
                 Assert.Equal("12345", ui.Get<TextBox>("returncard").Text);
                 Assert.Equal("Скидка баллов", ui.Get<Label>("lbreturnsale").Text);
+                ui.Type("returncheck", "");  // no number: the fields of the sale found before are cleared
+                Assert.Equal("//Скидка (%):", ui.Get<TextBox>("returnname").Text + "/" + ui.Get<TextBox>("returncard").Text + "/" + ui.Get<Label>("lbreturnsale").Text);
+                ui.Type("returncheck", "7");
                 ui.Click("button_return");
                 Assert.Equal("PageKassa", ui.Main.tabControle.SelectedTab.Name);
                 Assert.Equal(850.0, ui.Scalar("SELECT COSTSALE FROM COMING WHERE TYPE = 2 AND CASHMEMO = 7 AND ID_OBJECTS = 1"));
@@ -206,6 +209,8 @@ namespace ShoeStore.Tests
                 ui.Click("D10");
                 Assert.Equal("PageChange", ui.Main.tabControle.SelectedTab.Name);
                 Assert.Equal("5", ui.Get<TextBox>("exchangecheck1").Text);
+                ui.Type("exchangecheck", "x");  // not a number: no sale, nothing filled
+                Assert.Equal("", ui.Get<TextBox>("exchangeallcost").Text);
                 ui.Type("exchangecheck", "4");
                 Assert.Equal("1000", ui.Get<TextBox>("exchangeallcost").Text);
                 ui.Type("exchangeart1", "102");

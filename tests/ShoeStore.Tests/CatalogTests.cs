@@ -261,18 +261,25 @@ namespace ShoeStore.Tests
             {
                 new aejw.cIni(Ui.Ini).WriteValue("Settings", "CodeObjects", "3");
                 ui.Exec("INSERT INTO PRODUKT (ID, NAME) VALUES (101, 'Туфли');" +
-                        "INSERT INTO PROD_DET (ID, PID, CODE, POL, SIZON, YEARDATE, F_IMG) VALUES ('9|3|3', 101, 1, 1, 1, 2020, 0), ('10|3|3', 101, 2, 1, 1, 2020, 0), ('50|1|1', 101, 3, 1, 1, 2020, 0);");
+                        "INSERT INTO PROD_DET (ID, PID, CODE, POL, SIZON, YEARDATE, F_IMG) VALUES ('9|3|3', 101, 1, 1, 1, 2020, 0), ('10|3|3', 101, 2, 1, 1, 2020, 0), ('50|1|1', 101, 3, 1, 1, 2020, 0), ('1|9|9', 103, NULL, NULL, NULL, NULL, NULL);");
                 ui.Start();
                 ui.Click("D301");
                 Answer<ProduktCodeForm>(ui, f => { f.BoxCode.Value = 101; f.BoxKod.Value = 4; f.BoxPol.SelectedIndex = 0; f.BoxSizon.SelectedIndex = 3; f.BoxYear.Value = 2025; });
                 ui.Click("AddTovarKod");
                 Assert.Equal(1L, ui.Count("SELECT COUNT(*) FROM PROD_DET WHERE ID = '11|3|3' AND F_IMG = 0 AND IMG IS NULL"));
-                var lv = Pick(ui, "listViewTovarCode", 3);
-                Assert.Equal("Осень", lv.Items[3].SubItems[5].Text);
+                var lv = Pick(ui, "listViewTovarCode", 4);
+                Assert.Equal("Осень", lv.Items[4].SubItems[5].Text);
                 bool picture = true;
                 Answer<ProduktCodeForm>(ui, f => picture = f.pictureBox1.Image != null);
                 ui.Click("EditTovarKod");
                 Assert.False(picture);
+                // A row without product, code, gender, season, year and photo flag opens with those fields empty.
+                lv.SelectedItems.Clear();
+                Pick(ui, "listViewTovarCode", 0);
+                string shown = null;
+                Answer<ProduktCodeForm>(ui, f => shown = f.BoxCode.Value + "/" + f.BoxPol.SelectedIndex + "/" + f.BoxSizon.SelectedIndex + "/" + f.BoxYear.Value);
+                ui.Click("EditTovarKod");
+                Assert.Equal("0/-1/-1/0", shown);
                 Clean(ui);
             }
         }

@@ -96,6 +96,7 @@ namespace ShoeStore.Tests
                 ui.List("listViewInvoiceProdukt").Items[1].Selected = true;
                 ui.Call("DeleteInvoiceProdukt_Click");
                 Assert.Equal(1, ui.List("listViewInvoiceProdukt").Items.Count);
+                Assert.Equal("2", ui.Get<Label>("labelInvoiceCount").Text);
                 Assert.Equal(1, ui.Count("SELECT COUNT(*) FROM INVOICE_PRODUKT WHERE ID_INVOICE = '1/1'"));
 
                 ui.Click("button4");
@@ -126,6 +127,8 @@ namespace ShoeStore.Tests
                 "INSERT INTO INVOICE_PRODUKT VALUES ('1/1', 1, 1, '1/1', 101, 'Ботинки', 5, 40, 2, '', 0, 0), ('2/1', 2, 1, '1/1', 102, 'Туфли', 7, 38, 3, '', 0, 0);"))
             {
                 ui.Click("D23");
+                ui.Click("toolStripButton13");  // no invoice chosen: nothing happens
+                Assert.Empty(ui.Messages);
                 Select(ui, "listViewInvoice", "2/1");
                 ui.Click("toolStripButton13");
                 Assert.Equal("Следует сначала провести накладную", ui.Messages.Last());
@@ -172,6 +175,12 @@ namespace ShoeStore.Tests
                 Assert.Equal("Списание", ui.Get<TextBox>("BoxInvoiceTo").Text);
                 Assert.Equal(1, ui.Count("SELECT COUNT(*) FROM INVOICE WHERE ID = '2/1' AND TYPE = 6 AND ID_OBJECTS_IN = 2 AND ID_OBJECTS_OUT = 0"));
                 Assert.Equal(1, ui.List("listViewInvoiceProdukt").Items.Count);
+                // A write that fails leaves the invoice unposted and the database free: posting again goes through.
+                ui.Exec("CREATE TRIGGER full BEFORE INSERT ON EXPENSE BEGIN SELECT RAISE(ABORT, 'диск заполнен'); END;");
+                ui.Click("button4");
+                Assert.EndsWith("диск заполнен", ui.Messages.Last());
+                ui.Exec("DROP TRIGGER full");
+                Assert.Equal(0, ui.Count("SELECT SAVE_INVOICE FROM INVOICE WHERE ID = '2/1'"));
                 ui.Click("button4");
                 Assert.Equal(1, ui.Count("SELECT COUNT(*) FROM EXPENSE WHERE TYPE = 6 AND ID_OBJECTS = 2 AND SIZE = 42 AND BU = 1 AND COR = 1 AND ID_TABLE = '2/1'"));
                 Assert.Equal(1, ui.Count("SELECT COUNT(*) FROM COMING"));
@@ -253,6 +262,12 @@ namespace ShoeStore.Tests
                 ui.Click("button30");
                 Assert.Equal("Данные сохранены", ui.Messages.Last());
                 Assert.Equal(3, ui.Count("SELECT COUNT(*) FROM INVOICE_PRODUKT_IN WHERE ID_INVOICE = '1/1'"));
+                // A write that fails in the second shop's lines keeps the lines saved before.
+                ui.Exec("CREATE TRIGGER full BEFORE INSERT ON INVOICE_PRODUKT_IN WHEN NEW.ID_OBJECTS_IN = 2 BEGIN SELECT RAISE(ABORT, 'диск заполнен'); END;");
+                ui.Click("button30");
+                Assert.Equal("Ошибка подключения к базе данных", ui.Messages.Last());
+                ui.Exec("DROP TRIGGER full");
+                Assert.Equal(3, ui.Count("SELECT COUNT(*) FROM INVOICE_PRODUKT_IN WHERE ID_INVOICE = '1/1'"));
 
                 ui.Answers.Enqueue(DialogResult.No);
                 ui.Click("button28");
@@ -274,10 +289,22 @@ namespace ShoeStore.Tests
                 Receipt(ui, 0);
                 ui.Answers.Enqueue(DialogResult.No);
                 ui.Click("button28");
+                // The same goods added twice in one size: reopened, the counts add up.
+                ui.Exec("INSERT INTO INVOICE_PRODUKT_IN VALUES ('9/1', 9, 1, '2/1', 1, 102, 'Туфли', 7, 40, 2, '', '', '', '', ''), ('10/1', 10, 1, '2/1', 1, 102, 'Туфли', 7, 40, 3, '', '', '', '', '');");
+                Select(ui, "listViewInvoiceIn", "2/1");
+                ui.Call("listViewInvoiceIn_DoubleClick");
+                Assert.Equal("5", Grid(ui, 0)["col40", 0].Value);
+                ui.Answers.Enqueue(DialogResult.No);
+                ui.Click("button28");
                 Select(ui, "listViewInvoiceIn", "2/1");
                 ui.Call("toolStripMenuItem1_Click");
                 Assert.Equal(new[] { "1/1" }, ui.List("listViewInvoiceIn").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 Assert.Equal(0, ui.Count("SELECT COUNT(*) FROM INVOICE_IN WHERE ID = '2/1'"));
+
+                // A new receipt posted at once shows as posted in the list (it can't be posted twice).
+                Receipt(ui, 0);
+                ui.Click("button27");
+                Assert.Equal("Проведен", ui.List("listViewInvoiceIn").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "2/1").SubItems[2].Text);
             }
         }
 

@@ -141,8 +141,8 @@ namespace ShoeStore.Tests
                     Ui.Click(f, "button1");
                 };
                 ui.Click("AddUser");
-                Assert.Equal(1L, ui.Count("SELECT COUNT(*) FROM USERS WHERE NAME = 'ivan' AND PASSWORD = '1' AND ID_GROUP = 2 AND ENABLED = 1"));
-                Assert.Equal("Кассиры", Select(users, "ivan").SubItems[1].Text);
+                Assert.Equal(1L, ui.Count("SELECT COUNT(*) FROM USERS WHERE NAME = 'ivan' AND PASSWORD LIKE 'PBKDF2:%' AND ID_GROUP = 2 AND ENABLED = 1"));
+                Assert.Equal("Кассиры/", Select(users, "ivan").SubItems[1].Text + "/" + Select(users, "ivan").SubItems[4].Text);
 
                 string group = null;
                 ui.Dialogs[typeof(UserForm)] = f =>
@@ -153,9 +153,20 @@ namespace ShoeStore.Tests
                     Ui.Click(f, "button1");
                 };
                 ui.Click("EditUsers");
-                Assert.Equal("Кассиры/1", group);
-                Assert.Equal(1L, ui.Count("SELECT COUNT(*) FROM USERS WHERE NAME = 'ivan' AND PASSWORD = '2' AND ID_GROUP = 1"));
+                Assert.Equal("Кассиры/", group);
+                Assert.Equal(1L, ui.Count("SELECT COUNT(*) FROM USERS WHERE NAME = 'ivan' AND ID_GROUP = 1"));
                 Assert.Equal("Администраторы", Select(users, "ivan").SubItems[1].Text);
+
+                // An empty password field keeps the password; the new one lets the user in.
+                var hash = ui.Scalar("SELECT PASSWORD FROM USERS WHERE NAME = 'ivan'");
+                ui.Dialogs[typeof(UserForm)] = f => Ui.Click(f, "button1");
+                ui.Click("EditUsers");
+                Assert.Equal(hash, ui.Scalar("SELECT PASSWORD FROM USERS WHERE NAME = 'ivan'"));
+                ui.Dialogs[typeof(ActivateForm)] = f => { Ui.Get<ComboBox>(f, "BoxUser").Text = "ivan"; Ui.Get<TextBox>(f, "textPassword").Text = "2"; Ui.Click(f, "button1"); };
+                ui.Click("регистрацияToolStripMenuItem");
+                Assert.Equal("ivan", main.ActivUser);
+                ui.Click("D2");
+                Select(users, "ivan");
 
                 ui.Click("DeleteUsers");
                 Assert.Contains("Удалить пользователя ivan?", ui.Messages);
@@ -188,6 +199,7 @@ namespace ShoeStore.Tests
                 Assert.False(main.D7.Available);
                 Assert.False(main.D2.Available);
                 Assert.True(main.D12.Available && main.D13.Available);
+                Assert.False(main.D24.Available);
 
                 ui.Dialogs[typeof(ActivateForm)] = f => Ui.Click(f, "button2");
                 ui.Click("регистрацияToolStripMenuItem");

@@ -208,6 +208,15 @@ namespace ShoeStore.Tests
                 Assert.Equal("101:1000.0,102:700.0,103:300.0", Ids(ui.ConnectionString, "SELECT ART||':'||COST FROM PRICE ORDER BY ART"));
                 Assert.Equal("Синхронизации справочника цены товаров завершена :3", ui.Get<Label>("labelTovar").Text);
                 Assert.Empty(ui.Messages);
+
+                // A row without code in the chosen file stops the sync and leaves this shop's prices as they were.
+                ui.Exec("INSERT INTO PRICE VALUES (105, 1, 50, 0, 0, 0);");
+                Ui.Scalar(cs2, "INSERT INTO PRICE VALUES (104, NULL, 1, 0, 0, 0);");
+                PickFile(ui, "button35", OtherFile(ui));
+                Assert.Equal(new[] { "Ошибка синхронизации справочника товаров" }, ui.Messages);
+                Assert.Equal("101:1000.0,102:700.0,103:300.0,105:50.0", Ids(ui.ConnectionString, "SELECT ART||':'||COST FROM PRICE ORDER BY ART"));
+                ui.Exec("DELETE FROM PRICE WHERE ART = 105");  // neither database stays locked
+                Ui.Scalar(cs2, "DELETE FROM PRICE WHERE ART = 104");
             }
         }
 

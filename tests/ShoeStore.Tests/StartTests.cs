@@ -37,6 +37,21 @@ namespace ShoeStore.Tests
                 Assert.True(main.D7.Available && main.D8.Available);
                 Assert.False(main.D1.Available);
                 Assert.False(main.D2.Available);
+                // The plain password of an older database is replaced by its hash at the login.
+                Assert.StartsWith("PBKDF2:", (string)ui.Scalar("SELECT PASSWORD FROM USERS WHERE NAME = 'kassa'"));
+            }
+        }
+
+        // A database folder without the database: each try at the login reports the error (the connection is closed).
+        [Fact]
+        public void LoginWithoutDatabaseReportsErrorEachTry()
+        {
+            using (var ui = new Ui())
+            {
+                System.IO.File.Delete(ui.DbFolder + "shoestore.sqlite3");
+                string[] shown = null;
+                ui.Start(f => { Ui.Click(f, "button1"); shown = ui.Messages.ToArray(); Ui.Click(f, "button2"); });
+                Assert.Equal(new[] { "Ошибка подключения к базе данных", "Ошибка подключения к базе данных" }, shown);
             }
         }
     }

@@ -22,7 +22,7 @@ namespace ShoeStore
                 m_command.Parameters.AddWithValue("DATES", DateTimeSQLiteStart(exchangedate.Value));
                 m_command.Parameters.AddWithValue("DATEPO", DateTimeSQLiteFinish(exchangedate.Value));
                 m_command.Parameters.AddWithValue("ID_OBJECTS", KodObjects.Value);
-                m_command.Parameters.AddWithValue("CASHMEMO", Convert.ToInt32(exchangecheck.Text));
+                m_command.Parameters.AddWithValue("CASHMEMO", exchangecheck.Text); // пустой или нечисловой номер не найдёт продажи
                 IDataReader m_reader = m_command.ExecuteReader();
                 if (m_reader.Read())
                 {
@@ -33,6 +33,10 @@ namespace ShoeStore
                     exchangecost.Text = Convert.ToString(m_reader["COST"]);
                     exchangesale.Text = Convert.ToString(m_reader["SALE"]);
                     exchangeallcost.Text = Convert.ToString(m_reader["COSTSALE"]);
+                }
+                else
+                {
+                    exchangeart.Clear(); exchangename.Clear(); exchangekod.Clear(); exchangesize.Clear(); exchangecost.Clear(); exchangesale.Text = "0"; exchangeallcost.Clear();
                 }
                 m_reader.Close();
                 m_dbConnection.Close();
@@ -58,7 +62,7 @@ namespace ShoeStore
                         m_command.Parameters.AddWithValue("DATES", DateTimeSQLiteStart(Magdate.Value));
                         m_command.Parameters.AddWithValue("DATEPO", DateTimeSQLiteFinish(Magdate.Value));
                         m_command.Parameters.AddWithValue("ID_OBJECTS", ObjectsIDList[BoxObjectsMag.SelectedIndex]);
-                        m_command.Parameters.AddWithValue("CASHMEMO", Convert.ToInt32(Magchek.Text));
+                        m_command.Parameters.AddWithValue("CASHMEMO", Magchek.Text); // нечисловой номер не найдёт продажи
                         IDataReader m_reader = m_command.ExecuteReader();
                         if (m_reader.Read())
                         {
@@ -69,6 +73,10 @@ namespace ShoeStore
                             Magcost.Text = Convert.ToString(m_reader["COST"]);
                             Magsale.Text = Convert.ToString(m_reader["SALE"]);
                             Magallcost.Text = Convert.ToString(m_reader["COSTSALE"]);
+                        }
+                        else
+                        {
+                            Magart.Clear(); Magname.Clear(); Magkod.Clear(); Magsize.Clear(); Magcost.Clear(); Magsale.Text = "0"; Magallcost.Clear();
                         }
                         m_reader.Close();
                         m_dbConnection.Close();
@@ -499,7 +507,9 @@ namespace ShoeStore
                                     ListGridView[i][5, ListGridView[i].RowCount - 1].Value = (m_reader2["MIN_SALE"] is DBNull) ? "" : Convert.ToString(m_reader2["MIN_SALE"]);
                                     ListGridView[i][6, ListGridView[i].RowCount - 1].Value = (m_reader2["MAX_SALE"] is DBNull) ? "" : Convert.ToString(m_reader2["MAX_SALE"]);
                                 }
-                                ListGridView[i]["col" + Convert.ToString(m_reader2["SIZE"]), ListGridView[i].RowCount - 1].Value = Convert.ToString(m_reader2["COUNT"]);
+                                // строки одного товара сливаются: количества одного размера складываются
+                                DataGridViewCell sizeCell = ListGridView[i]["col" + Convert.ToString(m_reader2["SIZE"]), ListGridView[i].RowCount - 1];
+                                sizeCell.Value = Convert.ToString(Convert.ToInt32(sizeCell.Value ?? "0") + Convert.ToInt32(m_reader2["COUNT"]));
                             }
                             m_reader2.Close();
                             m_dbConnection2.Close();
@@ -617,6 +627,7 @@ namespace ShoeStore
                     tabControle.SelectedTab = PageInvoiceIn;
                     if (listViewInvoiceIn.SelectedItems.Count > 0)
                         listViewInvoiceIn.Items[listViewInvoiceIn.SelectedIndices[0]].SubItems[2].Text = "Проведен";
+                    dateInvoiceInS_ValueChanged(sender, e); // новая накладная не выбрана в списке: список перечитывается
                     m_read3.Close();
                     m_dbConnection.Close();
                     return;
