@@ -142,7 +142,8 @@ namespace ShoeStore.Tests
                 };
                 ui.Click("AddUser");
                 Assert.Equal(1L, ui.Count("SELECT COUNT(*) FROM USERS WHERE NAME = 'ivan' AND PASSWORD LIKE 'PBKDF2:%' AND ID_GROUP = 2 AND ENABLED = 1"));
-                Assert.Equal("Кассиры/", Select(users, "ivan").SubItems[1].Text + "/" + Select(users, "ivan").SubItems[4].Text);
+                var ivan = Select(users, "ivan");
+                Assert.Equal("Кассиры/", ivan.SubItems[1].Text + "/" + ivan.SubItems[4].Text);
 
                 string group = null;
                 ui.Dialogs[typeof(UserForm)] = f =>
