@@ -82,7 +82,8 @@ namespace ShoeStore.Tests
             using (var ui = Open("D13"))
             {
                 Assert.Equal("PageReportsUser", ui.Main.tabControle.SelectedTab.Name);
-                string mark = "Отчет-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                // Digits only: the PDF font joins "ff" into one glyph.
+                string mark = "Отчет-" + DateTime.Now.Ticks % 100000000;
                 ui.Get<TextBox>("textBox1").Text = mark;
                 ui.Get<ComboBox>("BoxObject1").SelectedIndex = 0;
                 ui.Click("button8");
