@@ -58,20 +58,20 @@ namespace ShoeStore
                 int numcol5 = 0;
                 int numcol6 = 0;
 
-                int count1 = 0;
-                int count2 = 0;
-                int count3 = 0;
-                int count4 = 0;
-                int count5 = 0;
-                int count6 = 0;
+                int sumCol6 = 0;
+                int sumCol4 = 0;
+                int sumCol1 = 0;
+                int sumCol2 = 0;
+                int sumCol3 = 0;
+                int sumCol5 = 0;
 
 
-                int count1true = 0;
-                int count2true = 0;
-                int count3true = 0;
-                int count4true = 0;
-                int count5true = 0;
-                int count6true = 0;
+                int totalCol5 = 0;
+                int totalCol3 = 0;
+                int totalCol2 = 0;
+                int totalCol1 = 0;
+                int totalCol4 = 0;
+                int totalCol6 = 0;
 
                 int[] numcol = new int[] {1,2,3,4,5,6};
                 int t = 0;
@@ -97,7 +97,7 @@ namespace ShoeStore
                 int s_Count = 0;
                 int s_Col = 65;
                 int count = 0;
-                int count11 = 0;
+                int totalBalance = 0;
 
                
 
@@ -182,93 +182,93 @@ namespace ShoeStore
                         if ((Convert.ToInt32(readerR["ARTICUL"]) == s_Art) && (Convert.ToInt32(readerR["CODE"]) == s_Kod) && (Convert.ToInt32(readerR["SIZE"]) == s_Size))
                             {
                                 s_Count += Convert.ToInt32(readerR["COUNT"]);
-                                count11 += Convert.ToInt32(readerR["COUNT"]);
+                                totalBalance += Convert.ToInt32(readerR["COUNT"]);
 
                                 switch (Convert.ToInt32(readerR["TYPE"]))
                                 {
                                     case 1:
 
-                                        count2 += Convert.ToInt32(readerR["COUNT"]);
-                                        count5true += Convert.ToInt32(readerR["COUNT"]);
+                                        sumCol4 += Convert.ToInt32(readerR["COUNT"]);
+                                        totalCol4 += Convert.ToInt32(readerR["COUNT"]);
                                         if (numcol4!=0)
                                         {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerR["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 2:
-                                        count5 += Convert.ToInt32(readerR["COUNT"]);
-                                        count2true += Convert.ToInt32(readerR["COUNT"]);
+                                        sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                        totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                         if (numcol3 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 3:
-                                        count5 += Convert.ToInt32(readerR["COUNT"]);
-                                        count2true += Convert.ToInt32(readerR["COUNT"]);
+                                        sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                        totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                         if (numcol3 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 4:
-                                        count3 += Convert.ToInt32(readerR["COUNT"]);
-                                        count4true += Convert.ToInt32(readerR["COUNT"]);
+                                        sumCol1 += Convert.ToInt32(readerR["COUNT"]);
+                                        totalCol1 += Convert.ToInt32(readerR["COUNT"]);
                                         if (numcol1 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerR["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 5:
-                                        count4 += Convert.ToInt32(readerR["COUNT"]);
-                                        count3true += Convert.ToInt32(readerR["COUNT"]);
+                                        sumCol2 += Convert.ToInt32(readerR["COUNT"]);
+                                        totalCol2 += Convert.ToInt32(readerR["COUNT"]);
                                         if (numcol2 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol2, Convert.ToString(readerR["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 6:
-                                        count1 += Convert.ToInt32(readerR["COUNT"]);
-                                        count6true += Convert.ToInt32(readerR["COUNT"]);
+                                        sumCol6 += Convert.ToInt32(readerR["COUNT"]);
+                                        totalCol6 += Convert.ToInt32(readerR["COUNT"]);
                                         if (numcol6 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerR["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                 }
@@ -279,12 +279,12 @@ namespace ShoeStore
                            }
                            else
                            {
-                               count1 = 0;
-                               count2 = 0;
-                               count3 = 0;
-                               count4 = 0;
-                               count5 = 0;
-                               count6 = 0;
+                               sumCol6 = 0;
+                               sumCol4 = 0;
+                               sumCol1 = 0;
+                               sumCol2 = 0;
+                               sumCol3 = 0;
+                               sumCol5 = 0;
                                lines.Add("Артикул: " + Convert.ToString(readerR["ARTICUL"]) + "     Наименование: " + Convert.ToString(readerR["NAME"]) + "     Код: " + Convert.ToString(readerR["CODE"]) + "     Размер: " + Convert.ToString(readerR["SIZE"]));
                                
                                //заголовок
@@ -305,93 +305,93 @@ namespace ShoeStore
                                 {
                                     case 1:
 
-                                         count2 += Convert.ToInt32(readerR["COUNT"]);
-                                         count5true += Convert.ToInt32(readerR["COUNT"]);
+                                         sumCol4 += Convert.ToInt32(readerR["COUNT"]);
+                                         totalCol4 += Convert.ToInt32(readerR["COUNT"]);
                                          if (numcol4 != 0)
                                          {
                                                  lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerR["COUNT"]));
                                              indexID++;
-                                             lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                             lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                          }
                                          else
                                          {
-                                             lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                             lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                          }
                                          break;
                                     case 2:
                                           
-                                         count5 += Convert.ToInt32(readerR["COUNT"]);
-                                         count2true += Convert.ToInt32(readerR["COUNT"]);
+                                         sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                         totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                          if (numcol3 != 0)
                                          {
                                              lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                              indexID++;
-                                             lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                             lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                          }
                                          else
                                          {
-                                             lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                             lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                          }
                                          break;
                                     case 3:
                                           
-                                         count5 += Convert.ToInt32(readerR["COUNT"]);
-                                         count2true += Convert.ToInt32(readerR["COUNT"]);
+                                         sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                         totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                          if (numcol3 != 0)
                                          {
                                              lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                              indexID++;
-                                             lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                             lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                          }
                                          else
                                          {
-                                             lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                             lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                          }
                                          break;
                                     case 4:
-                                         count3 += Convert.ToInt32(readerR["COUNT"]);
-                                         count4true += Convert.ToInt32(readerR["COUNT"]);
+                                         sumCol1 += Convert.ToInt32(readerR["COUNT"]);
+                                         totalCol1 += Convert.ToInt32(readerR["COUNT"]);
                                          if (numcol1 != 0)
                                          {
                                              lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerR["COUNT"]));
                                              indexID++;
-                                             lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                             lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                          }
                                          else
                                          {
-                                             lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                             lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                          }
                                          break;
                                     case 5:
-                                         count4 += Convert.ToInt32(readerR["COUNT"]);
-                                         count3true += Convert.ToInt32(readerR["COUNT"]);
+                                         sumCol2 += Convert.ToInt32(readerR["COUNT"]);
+                                         totalCol2 += Convert.ToInt32(readerR["COUNT"]);
                                          if (numcol2 != 0)
                                          {
                                              lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol2, Convert.ToString(readerR["COUNT"]));
                                              indexID++;
-                                             lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                             lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                          }
                                          else
                                          {
-                                             lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                             lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                          }
                                          break;
                                     case 6:
-                                        count1 += Convert.ToInt32(readerR["COUNT"]);
-                                         count6true += Convert.ToInt32(readerR["COUNT"]);
+                                        sumCol6 += Convert.ToInt32(readerR["COUNT"]);
+                                         totalCol6 += Convert.ToInt32(readerR["COUNT"]);
                                          if (numcol6 != 0)
                                          {
                                              lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerR["COUNT"]));
                                              indexID++;
-                                             lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                             lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                          }
                                          else
                                          {
-                                             lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                             lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                          }
                                          break;
                                 }
-                                count11 += Convert.ToInt32(readerR["COUNT"]);
+                                totalBalance += Convert.ToInt32(readerR["COUNT"]);
                                 s_Art = Convert.ToInt32(readerR["ARTICUL"]);
                                 s_Kod = Convert.ToInt32(readerR["CODE"]);
                                 s_Size = Convert.ToInt32(readerR["SIZE"]);
@@ -407,84 +407,84 @@ namespace ShoeStore
                             {
                               
                                 s_Count -= Convert.ToInt32(readerF["COUNT"]);
-                                count11 -= Convert.ToInt32(readerF["COUNT"]);
+                                totalBalance -= Convert.ToInt32(readerF["COUNT"]);
                               
                                 switch (Convert.ToInt32(readerF["TYPE"]))
                                 {
                                     case 1:
-                                        count5true += Convert.ToInt32(readerF["COUNT"]);
-                                        count2 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol4 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol4 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count,count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count,sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 2:
-                                        count5 += Convert.ToInt32(readerF["COUNT"]);
-                                        count2true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol3 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol3 += Convert.ToInt32(readerF["COUNT"]);
 
                                         if (numcol3 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 3:
-                                        count5true += Convert.ToInt32(readerF["COUNT"]);
-                                        count2 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol4 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol4 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 4:
-                                        count3 += Convert.ToInt32(readerF["COUNT"]);
-                                        count4true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol1 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol1 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol1 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 5:
-                                        count6 += Convert.ToInt32(readerF["COUNT"]);
-                                        count1true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol5 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol5 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol5 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol5, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 6:
-                                        count1 += Convert.ToInt32(readerF["COUNT"]);
-                                        count6true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol6 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol6 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol6 != 0)
                                         {
                                             if ((Convert.ToInt32(readerF["COR"]) == 1) && (Convert.ToInt32(readerF["BU"]) == 1))
@@ -498,11 +498,11 @@ namespace ShoeStore
                                                     else
                                                         lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
 
@@ -515,12 +515,12 @@ namespace ShoeStore
                            }
                            else
                            {
-                               count1 = 0;
-                               count2 = 0;
-                               count3 = 0;
-                               count4 = 0;
-                               count5 = 0;
-                               count6 = 0;
+                               sumCol6 = 0;
+                               sumCol4 = 0;
+                               sumCol1 = 0;
+                               sumCol2 = 0;
+                               sumCol3 = 0;
+                               sumCol5 = 0;
                                lines.Add("Артикул: " + Convert.ToString(readerF["ARTICUL"]) + "     Наименование: " + Convert.ToString(readerF["NAME"]) + "     Код: " + Convert.ToString(readerF["CODE"]) + "     Размер: " + Convert.ToString(readerF["SIZE"]));
 
                                 //заголовок
@@ -543,78 +543,78 @@ namespace ShoeStore
                                 {
                                     case 1:
                                         
-                                        count5true += Convert.ToInt32(readerF["COUNT"]);
-                                        count2 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol4 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol4 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count,count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count,sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 2:
-                                        count5 += Convert.ToInt32(readerF["COUNT"]);
-                                        count2true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol3 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol3 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol3 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 3:
-                                        count5true += Convert.ToInt32(readerF["COUNT"]);
-                                        count2 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol4 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol4 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 4:
-                                        count3 += Convert.ToInt32(readerF["COUNT"]);
-                                        count4true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol1 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol1 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol1 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 5:
-                                        count6 += Convert.ToInt32(readerF["COUNT"]);
-                                        count1true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol5 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol5 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol5 != 0)
                                         {
                                             lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol5, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                     case 6:
-                                        count1 += Convert.ToInt32(readerF["COUNT"]);
-                                        count6true += Convert.ToInt32(readerF["COUNT"]);
+                                        sumCol6 += Convert.ToInt32(readerF["COUNT"]);
+                                        totalCol6 += Convert.ToInt32(readerF["COUNT"]);
                                         if (numcol6 != 0)
                                         {
                                             if ((Convert.ToInt32(readerF["COR"]) == 1) && (Convert.ToInt32(readerF["BU"]) == 1))
@@ -628,15 +628,15 @@ namespace ShoeStore
                                                     else
                                                         lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerF["COUNT"]));
                                             indexID++;
-                                            lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                            lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                         }
                                         else
                                         {
-                                            lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                            lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                         }
                                         break;
                                 }
-                                count11 -= Convert.ToInt32(readerF["COUNT"]);
+                                totalBalance -= Convert.ToInt32(readerF["COUNT"]);
                                 s_Art = Convert.ToInt32(readerF["ARTICUL"]);
                                 s_Kod = Convert.ToInt32(readerF["CODE"]);
                                 s_Size = Convert.ToInt32(readerF["SIZE"]);
@@ -654,93 +654,93 @@ namespace ShoeStore
                                if ((Convert.ToInt32(readerR["ARTICUL"]) == s_Art) && (Convert.ToInt32(readerR["CODE"]) == s_Kod) && (Convert.ToInt32(readerR["SIZE"]) == s_Size))
                                {
                                    s_Count += Convert.ToInt32(readerR["COUNT"]);
-                                   count11 += Convert.ToInt32(readerR["COUNT"]);
+                                   totalBalance += Convert.ToInt32(readerR["COUNT"]);
                                    
                                    switch (Convert.ToInt32(readerR["TYPE"]))
                                    {
                                        case 1:
 
-                                           count2 += Convert.ToInt32(readerR["COUNT"]);
-                                           count5true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol4 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol4 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol4 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 2:
-                                           count5 += Convert.ToInt32(readerR["COUNT"]);
-                                           count2true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol3 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 3:
-                                           count5 += Convert.ToInt32(readerR["COUNT"]);
-                                           count2true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol3 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 4:
-                                           count3 += Convert.ToInt32(readerR["COUNT"]);
-                                           count4true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol1 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol1 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol1 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 5:
-                                           count4 += Convert.ToInt32(readerR["COUNT"]);
-                                           count3true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol2 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol2 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol2 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol2, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 6:
-                                           count1 += Convert.ToInt32(readerR["COUNT"]);
-                                           count6true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol6 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol6 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol6 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                    }
@@ -750,12 +750,12 @@ namespace ShoeStore
                                }
                                else
                                {
-                                   count1 = 0;
-                                   count2 = 0;
-                                   count3 = 0;
-                                   count4 = 0;
-                                   count5 = 0;
-                                   count6 = 0;
+                                   sumCol6 = 0;
+                                   sumCol4 = 0;
+                                   sumCol1 = 0;
+                                   sumCol2 = 0;
+                                   sumCol3 = 0;
+                                   sumCol5 = 0;
 
                                    lines.Add("Артикул: " + Convert.ToString(readerR["ARTICUL"]) + "     Наименование: " + Convert.ToString(readerR["NAME"]) + "     Код: " + Convert.ToString(readerR["CODE"]) + "     Размер: " + Convert.ToString(readerR["SIZE"]));
 
@@ -777,91 +777,91 @@ namespace ShoeStore
                                    {
                                        case 1:
 
-                                           count2 += Convert.ToInt32(readerR["COUNT"]);
-                                           count5true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol4 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol4 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol4 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 2:
-                                           count5 += Convert.ToInt32(readerR["COUNT"]);
-                                           count2true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol3 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 3:
-                                           count5 += Convert.ToInt32(readerR["COUNT"]);
-                                           count2true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol3 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol3 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol3 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 4:
-                                           count3 += Convert.ToInt32(readerR["COUNT"]);
-                                           count4true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol1 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol1 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol1 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 5:
-                                           count4 += Convert.ToInt32(readerR["COUNT"]);
-                                           count3true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol2 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol2 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol2 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol2, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 6:
-                                           count1 += Convert.ToInt32(readerR["COUNT"]);
-                                           count6true += Convert.ToInt32(readerR["COUNT"]);
+                                           sumCol6 += Convert.ToInt32(readerR["COUNT"]);
+                                           totalCol6 += Convert.ToInt32(readerR["COUNT"]);
                                            if (numcol6 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerR["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerR["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerR["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                    }
-                                   count11 += Convert.ToInt32(readerR["COUNT"]);
+                                   totalBalance += Convert.ToInt32(readerR["COUNT"]);
                                    s_Art = Convert.ToInt32(readerR["ARTICUL"]);
                                    s_Kod = Convert.ToInt32(readerR["CODE"]);
                                    s_Size = Convert.ToInt32(readerR["SIZE"]);
@@ -875,83 +875,83 @@ namespace ShoeStore
                                {
                                    
                                    s_Count -= Convert.ToInt32(readerF["COUNT"]);
-                                   count11 -= Convert.ToInt32(readerF["COUNT"]);
+                                   totalBalance -= Convert.ToInt32(readerF["COUNT"]);
                                    
                                    switch (Convert.ToInt32(readerF["TYPE"]))
                                    {
                                        case 1:
-                                           count5true += Convert.ToInt32(readerF["COUNT"]);
-                                           count2 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol4 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol4 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 2:
-                                           count5 += Convert.ToInt32(readerF["COUNT"]);
-                                           count2true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol3 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol3 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol3 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 3:
-                                           count5true += Convert.ToInt32(readerF["COUNT"]);
-                                           count2 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol4 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol4 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 4:
-                                           count3 += Convert.ToInt32(readerF["COUNT"]);
-                                           count4true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol1 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol1 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol1 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 5:
-                                           count6 += Convert.ToInt32(readerF["COUNT"]);
-                                           count1true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol5 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol5 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol5 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol5, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 6:
-                                           count1 += Convert.ToInt32(readerF["COUNT"]);
-                                           count6true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol6 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol6 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol6 != 0)
                                            {
                                                if ((Convert.ToInt32(readerF["COR"]) == 1) && (Convert.ToInt32(readerF["BU"]) == 1))
@@ -965,11 +965,11 @@ namespace ShoeStore
                                                        else
                                                            lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                    }
@@ -979,12 +979,12 @@ namespace ShoeStore
                                }
                                else
                                {
-                                   count1 = 0;
-                                   count2 = 0;
-                                   count3 = 0;
-                                   count4 = 0;
-                                   count5 = 0;
-                                   count6 = 0;
+                                   sumCol6 = 0;
+                                   sumCol4 = 0;
+                                   sumCol1 = 0;
+                                   sumCol2 = 0;
+                                   sumCol3 = 0;
+                                   sumCol5 = 0;
 
                                    lines.Add("Артикул: " + Convert.ToString(readerF["ARTICUL"]) + "     Наименование: " + Convert.ToString(readerF["NAME"]) + "     Код: " + Convert.ToString(readerF["CODE"]) + "     Размер: " + Convert.ToString(readerF["SIZE"]));
 
@@ -1006,78 +1006,78 @@ namespace ShoeStore
                                    {
                                        case 1:
 
-                                           count2 += Convert.ToInt32(readerF["COUNT"]);
-                                           count5true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol4 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol4 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 2:
-                                           count5 += Convert.ToInt32(readerF["COUNT"]);
-                                           count2true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol3 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol3 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol3 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol3, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 3:
-                                           count2 += Convert.ToInt32(readerF["COUNT"]);
-                                           count5true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol4 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol4 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol4 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol4, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 4:
-                                           count3 += Convert.ToInt32(readerF["COUNT"]);
-                                           count4true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol1 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol1 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol1 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol1, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 5:
-                                           count6 += Convert.ToInt32(readerF["COUNT"]);
-                                           count1true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol5 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol5 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol5 != 0)
                                            {
                                                lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol5, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                        case 6:
-                                           count1 += Convert.ToInt32(readerF["COUNT"]);
-                                           count6true += Convert.ToInt32(readerF["COUNT"]);
+                                           sumCol6 += Convert.ToInt32(readerF["COUNT"]);
+                                           totalCol6 += Convert.ToInt32(readerF["COUNT"]);
                                            if (numcol6 != 0)
                                            {
                                                if ((Convert.ToInt32(readerF["COR"]) == 1) && (Convert.ToInt32(readerF["BU"]) == 1))
@@ -1091,15 +1091,15 @@ namespace ShoeStore
                                                        else
                                                            lines[indexID] = CreateString(Convert.ToDateTime(readerF["DATE"]).ToString("dd.MM.yyyy HH:mm:ss").PadLeft(19, ' ') + "|" + Convert.ToString(readerF["OBJECTS_NAME"]).PadLeft(19, ' ') + "|", t, numcol6, Convert.ToString(readerF["COUNT"]));
                                                indexID++;
-                                               lines.Add(CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1));
+                                               lines.Add(CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6));
                                            }
                                            else
                                            {
-                                               lines[indexID] = CreateStringItog(s_Count, count3, count4, count5, count2, count6, count1);
+                                               lines[indexID] = CreateStringItog(s_Count, sumCol1, sumCol2, sumCol3, sumCol4, sumCol5, sumCol6);
                                            }
                                            break;
                                    }
-                                   count11 -= Convert.ToInt32(readerF["COUNT"]);
+                                   totalBalance -= Convert.ToInt32(readerF["COUNT"]);
                                    s_Art = Convert.ToInt32(readerF["ARTICUL"]);
                                    s_Kod = Convert.ToInt32(readerF["CODE"]);
                                    s_Size = Convert.ToInt32(readerF["SIZE"]);
@@ -1113,7 +1113,7 @@ namespace ShoeStore
                 }
 
                 f.ReportsBox.Text = string.Join(System.Environment.NewLine, lines.ToArray());
-                f.ReportsBox.AppendText("\n"+CreateStringItog(count11, count4true, count3true, count2true, count5true, count1true, count6true));
+                f.ReportsBox.AppendText("\n"+CreateStringItog(totalBalance, totalCol1, totalCol2, totalCol3, totalCol4, totalCol5, totalCol6));
 
                 readerF.Close();
                 connectionF.Close();
