@@ -95,7 +95,6 @@ namespace ShoeStore
                 int s_Kod = 0;
                 int s_Size = 0;
                 int s_Count = 0;
-                int s_Col = 65;
                 int count = 0;
                 int totalBalance = 0;
 
