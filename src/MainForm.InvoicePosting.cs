@@ -6,12 +6,11 @@ namespace ShoeStore
 {
     public partial class MainForm : Form
     {
-        // Обработка валидации накладной
+        // Проведение накладной
         private void button4_Click(object sender, EventArgs e)
         {
             System.Data.SQLite.SQLiteCommand Com;
             System.Data.IDataReader Read = null;
-            int Col = 0;
 
             // Если список накладной пуст, требуем наполнить
             if (listViewInvoiceProdukt.Items.Count == 0)
@@ -48,7 +47,7 @@ namespace ShoeStore
 
                             switch (Convert.ToInt32(Read["TYPE"]))
                             {
-                                // Перемещение Черт.
+                                // Поступление
                                 case 4:
                                     {
                                         // определяем порядковый номер для документа прихода на ID_COUNTER
@@ -57,15 +56,14 @@ namespace ShoeStore
                                         Com.Parameters.AddWithValue("ID_COUNTER", KodObjects.Value);
                                         int counterCOMING = Convert.ToInt32(Com.ExecuteScalar()) + 1;
 
-                                        // Начало отката при ошибках
+                                        // Начало транзакции
                                         Com = Con.CreateCommand();
                                         Com.CommandText = "BEGIN; ";
 
                                         for (int i = 0; i < listViewInvoiceProdukt.Items.Count; i++)
                                         {
-                                            string CashNumberCom = Convert.ToString(i); // Номер чека
-                                            string TypeChar = Convert.ToString(counterCOMING + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value);
-                                            string ID_COMINGT = Convert.ToString(counterCOMING + i);
+                                            string comingId = Convert.ToString(counterCOMING + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value);
+                                            string comingCounter = Convert.ToString(counterCOMING + i);
 
                                             string Articul = listViewInvoiceProdukt.Items[i].Text;
                                             string Name = listViewInvoiceProdukt.Items[i].SubItems[1].Text;
@@ -75,7 +73,7 @@ namespace ShoeStore
 
                                             Com.CommandText = Com.CommandText +
                                                     " insert into COMING (ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,DATE_DP,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,CLIENT) values('" +
-                                                    TypeChar + "'," + ID_COMINGT + ",@ID_COUNTER,@ID_OBJECTS,4,0,@DATE_DP,@DATE_DP," +
+                                                    comingId + "'," + comingCounter + ",@ID_COUNTER,@ID_OBJECTS,4,0,@DATE_DP,@DATE_DP," +
                                                     "@ARTICUL" + i + ",@NAME" + i + "," +
                                                     "@CODE" + i + ",@SIZE" + i + ",0,0,0,@ID_TABLE," +
                                                     "@COUNT" + i + ",@ID_USERS,'');";
@@ -92,21 +90,19 @@ namespace ShoeStore
                                         Com.Parameters.AddWithValue("@ID_USERS", ActivUser);
                                         Com.Parameters.AddWithValue("@ID_TABLE", BoxInvoiceName.Text);
                                         
-                                        // Отмечаем документ как валидного
+                                        // Отмечаем документ как проведенный
                                         Com.CommandText = Com.CommandText + " UPDATE INVOICE SET SAVE_INVOICE = 1 WHERE ID = @ID_TABLE; ";
                                         // Завершаем транзакцию
                                         Com.CommandText = Com.CommandText + " COMMIT; ";
 
-                                        {
-                                            Com.ExecuteNonQuery();
-                                        }
+                                        Com.ExecuteNonQuery();
                                         Text = "Управление магазином - Управление товаром - Накладные";
                                         if (listViewInvoice.SelectedItems.Count > 0) listViewInvoice.Items[listViewInvoice.SelectedIndices[0]].SubItems[5].Text = "Проведен";
                                         SelectInvoiceList();
                                         tabControle.SelectedTab = PageInvoice;
                                         break;
                                     }
-                                // Перемещение Забр.
+                                // Перемещение
                                 case 5:
                                     {
 
@@ -121,18 +117,17 @@ namespace ShoeStore
                                         Com.Parameters.AddWithValue("ID_COUNTER", KodObjects.Value);
                                         int counterEXPENSE = Convert.ToInt32(Com.ExecuteScalar()) + 1;
 
-                                        // Начало отката при ошибках
+                                        // Начало транзакции
                                         Com = Con.CreateCommand();
                                         Com.CommandText = " BEGIN; ";
 
                                         for (int i = 0; i < listViewInvoiceProdukt.Items.Count; i++)
                                         {
-                                            string CashNumberCom = Convert.ToString(counterCOMING + i); // Номер чека
-                                            string TypeChar = Convert.ToString(counterCOMING + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value);
-                                            string TypeChar1 = Convert.ToString(counterEXPENSE + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value); ;
+                                            string comingId = Convert.ToString(counterCOMING + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value);
+                                            string expenseId = Convert.ToString(counterEXPENSE + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value);
 
-                                            string ID_COMINGT = Convert.ToString(counterCOMING + i);
-                                            string ID_EXPENSET = Convert.ToString(counterEXPENSE + i);
+                                            string comingCounter = Convert.ToString(counterCOMING + i);
+                                            string expenseCounter = Convert.ToString(counterEXPENSE + i);
 
                                             string Articul = listViewInvoiceProdukt.Items[i].Text;
                                             string Name = listViewInvoiceProdukt.Items[i].SubItems[1].Text;
@@ -142,7 +137,7 @@ namespace ShoeStore
 
                                             Com.CommandText = Com.CommandText +
                                                     " insert into COMING (ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,DATE_DP,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,CLIENT) values('" +
-                                                    TypeChar + "'," + ID_COMINGT + ",@ID_COUNTER,@ID_OBJECTS,5,0,@DATE_DP,@DATE_DP," +
+                                                    comingId + "'," + comingCounter + ",@ID_COUNTER,@ID_OBJECTS,5,0,@DATE_DP,@DATE_DP," +
                                                     "@ARTICUL" + i + ",@NAME" + i + "," +
                                                     "@CODE" + i + ",@SIZE" + i +
                                                     ",0,0,0,@ID_TABLE," +
@@ -150,7 +145,7 @@ namespace ShoeStore
 
                                             Com.CommandText = Com.CommandText +
                                                     " insert into EXPENSE (ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,BU,COR,CLIENT) values('" +
-                                                    TypeChar1 + "'," + ID_EXPENSET + ",@ID_COUNTER,@ID_OBJECTSEXP,5,0,@DATE_DP," +
+                                                    expenseId + "'," + expenseCounter + ",@ID_COUNTER,@ID_OBJECTSEXP,5,0,@DATE_DP," +
                                                     "@ARTICUL" + i + ",@NAME" + i + "," +
                                                     "@CODE" + i + ",@SIZE" + i +
                                                     ",0,0,0,@ID_TABLE," +
@@ -169,7 +164,7 @@ namespace ShoeStore
                                         Com.Parameters.AddWithValue("ID_USERS", ActivUser);
                                         Com.Parameters.AddWithValue("ID_TABLE", BoxInvoiceName.Text);
                                         
-                                        // Отмечаем документ как валидного
+                                        // Отмечаем документ как проведенный
                                         Com.CommandText = Com.CommandText + " UPDATE INVOICE SET SAVE_INVOICE=1 WHERE ID=@ID_TABLE; ";
                                         // Завершаем транзакцию
                                         Com.CommandText = Com.CommandText + " COMMIT; ";
@@ -183,7 +178,7 @@ namespace ShoeStore
                                         }
                                         break;
                                     }
-                                // Расход Расх.
+                                // Списание
                                 case 6:
                                     {
                                         // определяем порядковый номер для документа расхода на ID_COUNTER
@@ -198,9 +193,8 @@ namespace ShoeStore
 
                                         for (int i = 0; i < listViewInvoiceProdukt.Items.Count; i++)
                                         {
-                                            string CashNumberCom = Convert.ToString(i); // Порядковый номер
-                                            string Type_Expense = Convert.ToString(counterEXPENSE + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value);
-                                            string ID_EXPENSET = Convert.ToString(counterEXPENSE + i);
+                                            string expenseId = Convert.ToString(counterEXPENSE + i) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value);
+                                            string expenseCounter = Convert.ToString(counterEXPENSE + i);
 
                                             string Articul = listViewInvoiceProdukt.Items[i].Text;
                                             string Name = listViewInvoiceProdukt.Items[i].SubItems[1].Text;
@@ -214,7 +208,7 @@ namespace ShoeStore
 
                                             Com.CommandText = Com.CommandText +
                                                     " insert into EXPENSE (ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,BU,COR,CLIENT) values('" +
-                                                    Type_Expense + "'," + ID_EXPENSET + ",@ID_COUNTER,@ID_OBJECTS,6,0,@DATE_DP," +
+                                                    expenseId + "'," + expenseCounter + ",@ID_COUNTER,@ID_OBJECTS,6,0,@DATE_DP," +
                                                     "@ARTICUL" + i + ",@NAME" + i + "," +
                                                     "@CODE" + i + ",@SIZE" + i +
                                                     ",0,0,0,@ID_TABLE," +
@@ -301,7 +295,7 @@ namespace ShoeStore
                 E.SetValue("A3", "В: " + listViewInvoice.Items[listViewInvoice.SelectedIndices[0]].SubItems[4].Text);
 
                 int i = 4;
-                int k = 0; // сумма
+                int total = 0;
 
                 E.SetColumnWidth("A1", 3);
                 E.SetColumnWidth("B1", 12);
@@ -312,7 +306,7 @@ namespace ShoeStore
 
 
                 E.SetFont("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), new Font("Times New Roman", 10, FontStyle.Italic), true, false);
-                E.SetBorderStyle("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), 1, -4138);
+                E.SetBorderStyle("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), 1, MSO.Excel.Excel.XlBorderWeight.xlMedium);
                 E.SetValue("A" + Convert.ToString(i), "№");
                 E.SetValue("B" + Convert.ToString(i), "Код артикула");
                 E.SetValue("C" + Convert.ToString(i), "Наименование");
@@ -333,7 +327,7 @@ namespace ShoeStore
                 while (Read.Read())
                 {
                     E.SetFont("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), new Font("Times New Roman", 10, FontStyle.Italic), false, false);
-                    E.SetBorderStyle("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), 1, 2);
+                    E.SetBorderStyle("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), 1, MSO.Excel.Excel.XlBorderWeight.xlThin);
                     E.SetCellBorder("F" + Convert.ToString(i), MSO.Excel.Excel.XlBordersIndex.xlEdgeRight, MSO.Excel.Excel.XlLineStyle.xlContinuous, MSO.Excel.Excel.XlBorderWeight.xlMedium);
                     E.SetCellBorder("A" + Convert.ToString(i), MSO.Excel.Excel.XlBordersIndex.xlEdgeLeft, MSO.Excel.Excel.XlLineStyle.xlContinuous, MSO.Excel.Excel.XlBorderWeight.xlMedium);
                     
@@ -346,22 +340,22 @@ namespace ShoeStore
 
                     i = i + 1;
                     
-                    k = k + Convert.ToInt32(Read["COUNT"]); 
+                    total = total + Convert.ToInt32(Read["COUNT"]); 
                 }
                 Read.Close();
                 Con.Close();
 
-                if (k > 0)
+                if (total > 0)
                 {
                     E.SetFont("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), new Font("Times New Roman", 10, FontStyle.Italic), true, false);
-                    E.SetBorderStyle("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), 1, 2);
+                    E.SetBorderStyle("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), 1, MSO.Excel.Excel.XlBorderWeight.xlThin);
                     E.SetCellBorder("F" + Convert.ToString(i), MSO.Excel.Excel.XlBordersIndex.xlEdgeRight, MSO.Excel.Excel.XlLineStyle.xlContinuous, MSO.Excel.Excel.XlBorderWeight.xlMedium);
 
                     E.SetColor("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), 15); 
                     E.SetCellBorder("A" + Convert.ToString(i), MSO.Excel.Excel.XlBordersIndex.xlEdgeLeft, MSO.Excel.Excel.XlLineStyle.xlContinuous, MSO.Excel.Excel.XlBorderWeight.xlMedium);
                     E.SetCellBorder("A" + Convert.ToString(i) + ":F" + Convert.ToString(i), MSO.Excel.Excel.XlBordersIndex.xlEdgeBottom, MSO.Excel.Excel.XlLineStyle.xlContinuous, MSO.Excel.Excel.XlBorderWeight.xlMedium);
                     
-                    E.SetValue("F" + Convert.ToString(i), Convert.ToString(k));
+                    E.SetValue("F" + Convert.ToString(i), Convert.ToString(total));
 
                     i = i + 3;
                 }
@@ -408,8 +402,7 @@ namespace ShoeStore
                     {
                         Con.Open();
                         
-                        string CB = "INSERT INTO PRODUKT(NAME,ID) VALUES(@NAME,@ID)";
-                        System.Data.SQLite.SQLiteCommand Com = new System.Data.SQLite.SQLiteCommand(CB, Con);
+                        System.Data.SQLite.SQLiteCommand Com = new System.Data.SQLite.SQLiteCommand("INSERT INTO PRODUKT(NAME,ID) VALUES(@NAME,@ID)", Con);
                         Com.Parameters.AddWithValue("NAME", Value);
                         Com.Parameters.AddWithValue("ID", Key1);
                         Com.ExecuteNonQuery();
