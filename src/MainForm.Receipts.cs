@@ -92,11 +92,11 @@ namespace ShoeStore
         #region ОБНУЛЕНИЕ СУММ ДЛЯ СПРАВКИ
         private void button22_Click(object sender, EventArgs e)
         {
-            DialogResult result5 = MessageBox.Show("Очистить суммы?",
+            DialogResult result = MessageBox.Show("Очистить суммы?",
              "Внимание",
              MessageBoxButtons.YesNo);
 
-            if (result5 == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
                 try
                 {
@@ -196,8 +196,7 @@ namespace ShoeStore
             {
                 try
                 {
-                    String pathe = "Data Source=" + openFileDialog1.FileName + ";Version=3;";
-                    SQLiteConnection m_dbConnection = new SQLiteConnection(pathe);
+                    SQLiteConnection m_dbConnection = new SQLiteConnection("Data Source=" + openFileDialog1.FileName + ";Version=3;");
                     m_dbConnection.Open();
                     SQLiteCommand m_command = m_dbConnection.CreateCommand();
                     m_command.CommandText = "delete from COMING where ID in ('44883|4|4','44884|4|4','44885|4|4','44630|4|4','44631|4|4');" +
@@ -287,12 +286,11 @@ namespace ShoeStore
                     if (listViewInvoiceIn.Items[listViewInvoiceIn.SelectedIndices[0]].SubItems[2].Text == "") 
                     {
                         int row = listViewInvoiceIn.SelectedIndices[0];
-                        string name = listViewInvoiceIn.Items[listViewInvoiceIn.SelectedIndices[0]].SubItems[1].Text;
-                        DialogResult result5 = MessageBox.Show("Удалить накладную " + listViewInvoiceIn.Items[listViewInvoiceIn.SelectedIndices[0]].SubItems[1].Text + "?",
+                        DialogResult result = MessageBox.Show("Удалить накладную " + listViewInvoiceIn.Items[listViewInvoiceIn.SelectedIndices[0]].SubItems[1].Text + "?",
                          "Внимание",
                          MessageBoxButtons.YesNo);
 
-                        if (result5 == DialogResult.Yes)
+                        if (result == DialogResult.Yes)
                         {
                             SQLiteConnection m_dbConnection = new SQLiteConnection(connectionString);
                             try
@@ -392,14 +390,14 @@ namespace ShoeStore
                 IDataReader m_reader = m_command.ExecuteReader();
                 if (m_reader.Read())
                 {
-                    string[] buf = Convert.ToString(m_reader["OBJECTS_LIST"]).Split(';');
-                    for (int i = 0; i < buf.Length; i++)
+                    string[] objectIds = Convert.ToString(m_reader["OBJECTS_LIST"]).Split(';');
+                    for (int i = 0; i < objectIds.Length; i++)
                     {
                         TabPage TP = new TabPage();
-                        TP.Name = ObjectsRow[ObjectsRowID.IndexOf(Convert.ToInt32(buf[i]))];
-                        TP.Tag = buf[i];
+                        TP.Name = ObjectsRow[ObjectsRowID.IndexOf(Convert.ToInt32(objectIds[i]))];
+                        TP.Tag = objectIds[i];
                         tabControlIn.Controls.Add(TP);
-                        TP.Text = ObjectsRow[ObjectsRowID.IndexOf(Convert.ToInt32(buf[i]))];
+                        TP.Text = ObjectsRow[ObjectsRowID.IndexOf(Convert.ToInt32(objectIds[i]))];
                         ListTabPage.Add(TP);
                         DataGridView dataGridView1 = new DataGridView();
                         dataGridView1.Parent = tabControlIn.TabPages[TP.Name];
@@ -462,24 +460,24 @@ namespace ShoeStore
                         ListGridView.Add(dataGridView1);
                         dataGridView1.EditingControlShowing += dataGrid_EditingControlShowing;
                         dataGridView1.CellEndEdit += dataGrid_CellEndEdit;
-                        int rowindex = 7;
+                        int columnIndex = 7;
                         for (int s = Convert.ToInt32(m_reader["SIZE1"]); s <= Convert.ToInt32(m_reader["SIZE2"]); s++)
                         {
-                            var colm1 = new DataGridViewTextBoxColumn();
-                            colm1.Name = "col" + Convert.ToString(s);
-                            colm1.HeaderText = Convert.ToString(s);
-                            colm1.ReadOnly = false;
-                            colm1.Width = 40;
-                            colm1.SortMode = DataGridViewColumnSortMode.NotSortable;
-                            dataGridView1.Columns.Insert(rowindex, colm1);
-                            rowindex++;
+                            var sizeColumn = new DataGridViewTextBoxColumn();
+                            sizeColumn.Name = "col" + Convert.ToString(s);
+                            sizeColumn.HeaderText = Convert.ToString(s);
+                            sizeColumn.ReadOnly = false;
+                            sizeColumn.Width = 40;
+                            sizeColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+                            dataGridView1.Columns.Insert(columnIndex, sizeColumn);
+                            columnIndex++;
                         }
-                        var colm2 = new DataGridViewTextBoxColumn();
-                        colm2.Name = "Всего";
-                        colm2.HeaderText = "Всего";
-                        colm2.ReadOnly = true;
-                        colm2.SortMode = DataGridViewColumnSortMode.NotSortable;
-                        dataGridView1.Columns.Insert(rowindex, colm2);
+                        var totalColumn = new DataGridViewTextBoxColumn();
+                        totalColumn.Name = "Всего";
+                        totalColumn.HeaderText = "Всего";
+                        totalColumn.ReadOnly = true;
+                        totalColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+                        dataGridView1.Columns.Insert(columnIndex, totalColumn);
                         if (!NewInvoice)
                         {
                             SQLiteConnection m_dbConnection2;
@@ -488,7 +486,7 @@ namespace ShoeStore
                             SQLiteCommand m_command2 = m_dbConnection2.CreateCommand();
                             m_command2.CommandText = "SELECT * FROM INVOICE_PRODUKT_IN WHERE ID_INVOICE=@ID_INVOICE AND ID_OBJECTS_IN=@ID_OBJECTS_IN ORDER BY ARTICUL,CODE,SIZE ASC ";
                             m_command2.Parameters.AddWithValue("ID_INVOICE", InvID);
-                            m_command2.Parameters.AddWithValue("ID_OBJECTS_IN", Convert.ToInt32(buf[i]));
+                            m_command2.Parameters.AddWithValue("ID_OBJECTS_IN", Convert.ToInt32(objectIds[i]));
                             IDataReader m_reader2 = m_command2.ExecuteReader();
                             string pr_art = "";
                             string pr_kod = "";
@@ -515,13 +513,13 @@ namespace ShoeStore
                             m_dbConnection2.Close();
                             for (int d = 0; d < ListGridView[i].Rows.Count; d++)
                             {
-                                int c_p = 0;
+                                int rowTotal = 0;
                                 for (int c = 7; c < ListGridView[i].Columns.Count - 1; c++)
                                 {
                                     if (ListGridView[i][c, d].Value != "")
-                                        c_p = c_p + Convert.ToInt32(ListGridView[i][c, d].Value);
+                                        rowTotal = rowTotal + Convert.ToInt32(ListGridView[i][c, d].Value);
                                 }
-                                ListGridView[i][ListGridView[i].Columns.Count - 1, d].Value = Convert.ToString(c_p);
+                                ListGridView[i][ListGridView[i].Columns.Count - 1, d].Value = Convert.ToString(rowTotal);
                             }
                         }
                     }
@@ -543,11 +541,11 @@ namespace ShoeStore
 
         private void button28_Click(object sender, EventArgs e)
         {
-            DialogResult result5 = MessageBox.Show("Сохранить перед закрытием ?",
+            DialogResult result = MessageBox.Show("Сохранить перед закрытием ?",
                      "Внимание",
                      MessageBoxButtons.YesNo);
 
-            if (result5 == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
                 button30_Click(sender, e);
             }
