@@ -12,26 +12,22 @@ namespace ShoeStore
         private void updatePrice(SQLiteConnection conn, string ARTICUL, string CODE, string COST,string SALE,string MIN_SALE,string MAX_SALE)
         {
             if (COST == "") return;
-            bool inDB = false;
-            SQLiteCommand command = ((SQLiteConnection)conn).CreateCommand();
+            SQLiteCommand command = conn.CreateCommand();
             command.CommandText = "SELECT COUNT (*) FROM PRICE WHERE ART=@ART AND CODE =@CODE;";
             command.Parameters.AddWithValue("ART", Convert.ToInt32(ARTICUL));
             command.Parameters.AddWithValue("CODE", Convert.ToInt32(CODE));
-            if (Convert.ToInt16(command.ExecuteScalar()) != 0)
-            {
-                inDB = true;
-            }
+            bool inDB = Convert.ToInt16(command.ExecuteScalar()) != 0;
 
             if (inDB)
             {
                 string sql = "UPDATE PRICE SET COST = @COST, SALE=@SALE, MIN_SALE=@MIN_SALE ,MAX_SALE=@MAX_SALE WHERE ART = @ART AND CODE=@CODE;";
-                command = new SQLiteCommand(sql, (SQLiteConnection)conn);
+                command = new SQLiteCommand(sql, conn);
 
             }
             else
             {
                 string sql = "INSERT INTO PRICE(ART,CODE,COST,SALE,MIN_SALE,MAX_SALE) VALUES(@ART,@CODE,@COST,@SALE,@MIN_SALE,@MAX_SALE)";
-                command = new SQLiteCommand(sql, (SQLiteConnection)conn);
+                command = new SQLiteCommand(sql, conn);
             }
             command.Parameters.AddWithValue("ART", Convert.ToInt32(ARTICUL));
             command.Parameters.AddWithValue("CODE", Convert.ToInt32(CODE));
@@ -82,9 +78,9 @@ namespace ShoeStore
         }
         private void tb_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsDigit(e.KeyChar) == true))
+            if (!char.IsDigit(e.KeyChar))
             {
-                if (!(e.KeyChar == 8))
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     e.Handled = true;
                 }
@@ -151,10 +147,10 @@ namespace ShoeStore
 
                             if (invoice_COUNT != "0")
                             {
-                                string I_D = Convert.ToString(countStart) + '/' + Convert.ToString(KodObjects.Value);
+                                string rowId = Convert.ToString(countStart) + '/' + Convert.ToString(KodObjects.Value);
                                 string rowKey = Convert.ToString(countStart);
                                 command.CommandText = command.CommandText + @" insert into INVOICE_PRODUKT_IN (ID,COUNTER,ID_OBJECTS,ID_INVOICE,ID_OBJECTS_IN,ARTICUL,NAME,CODE,SIZE,COUNT,ID_USERS,COST,SALE, MIN_SALE, MAX_SALE) values(@ID" + rowKey + ",@COUNTER" + rowKey + ",@ID_OBJECTS,@ID_INVOICE,@ID_OBJECTS_IN" + rowKey + ",@ARTICUL" + rowKey + ",@NAME" + rowKey + ",@CODE" + rowKey + ",@SIZE" + rowKey + ",@COUNT" + rowKey + ",@ID_USERS,@COST" + rowKey + ",@SALE" + rowKey + ",@MIN_SALE" + rowKey + ",@MAX_SALE" + rowKey + ");";
-                                command.Parameters.AddWithValue("ID" + rowKey, I_D);
+                                command.Parameters.AddWithValue("ID" + rowKey, rowId);
                                 command.Parameters.AddWithValue("COUNTER" + rowKey, countStart);
                                 command.Parameters.AddWithValue("ID_OBJECTS_IN" + rowKey, shet);
                                 command.Parameters.AddWithValue("ARTICUL" + rowKey, invoice_ARTICUL);
@@ -228,7 +224,6 @@ namespace ShoeStore
                 string OldArticul = "",OldCode="";
                 while (read.Read())
                 {
-                    System.Drawing.Font FontStyle;
                     if (ID_OBJECTS_IN != Convert.ToString(read["ID_OBJECTS_IN"]))
                     {
                         ID_OBJECTS_IN = Convert.ToString(read["ID_OBJECTS_IN"]);
@@ -241,8 +236,7 @@ namespace ShoeStore
                         }
                         excel.SetPaperSize(Excel.xlPaperSize.xlPaperA4);
                         excel.SetOrientation(Excel.XlPageOrientation.xlLandscape);
-                        FontStyle = new System.Drawing.Font("Calibri", 11f);
-                        excel.SetFont("A1:AA200", FontStyle, false, false);
+                        excel.SetFont("A1:AA200", new System.Drawing.Font("Calibri", 11f), false, false);
                         excel.SetHorisontalAlignment("A1:AA200", 3);
                         excel.SetColumnWidth("A1", 6);
                         excel.SetColumnWidth("B1", 26);
@@ -315,7 +309,7 @@ namespace ShoeStore
                             excel.SetColumnWidth((char)StartPosEnd + "" + Convert.ToString(row-1),7); //Установка ширины
 
                             StartPosEndItog = StartPosEnd;
-                            excel.SetBorderStyle("A" + Convert.ToString(row) + ":" + (char)StartPosEnd + Convert.ToString(row), 1, -4138);
+                            excel.SetBorderStyle("A" + Convert.ToString(row) + ":" + (char)StartPosEnd + Convert.ToString(row), 1, Excel.XlBorderWeight.xlMedium);
                             StartPosEnd = 65;
                             OneCount = 0;
                             row++;
@@ -338,8 +332,8 @@ namespace ShoeStore
                     excel.SetValue((char)StartPosEndItog + "" + Convert.ToString(row), Convert.ToString(SummCellCount));
                     excel.SetValue((char)StartPosEndItog + "" + Convert.ToString(row+1), Convert.ToString(OneCount));
 
-                    excel.SetBorderStyle("A" + Convert.ToString(row) + ":" + (char)StartPosEndItog + Convert.ToString(row), 1, 2);
-                    excel.SetBorderStyle((char)StartPosEndItog + "" + Convert.ToString(row+1), 1, 2);
+                    excel.SetBorderStyle("A" + Convert.ToString(row) + ":" + (char)StartPosEndItog + Convert.ToString(row), 1, Excel.XlBorderWeight.xlThin);
+                    excel.SetBorderStyle((char)StartPosEndItog + "" + Convert.ToString(row+1), 1, Excel.XlBorderWeight.xlThin);
                 }
 
                 read.Close();
