@@ -42,7 +42,7 @@ namespace ShoeStore
         {
             if (!((sender as TabControl).SelectedIndex < 0))
             {
-                TabIndex = (sender as TabControl).SelectedIndex;
+                invoiceInTab = (sender as TabControl).SelectedIndex;
 
             }
         }
@@ -55,14 +55,14 @@ namespace ShoeStore
             }
             else
             {
-                ListGridView[TabIndex].Rows.Add(1);
-                ListGridView[TabIndex][0, ListGridView[TabIndex].RowCount - 1].Value = AddartIn.Text;
-                ListGridView[TabIndex][1, ListGridView[TabIndex].RowCount - 1].Value = AddNameIn.Text;
-                ListGridView[TabIndex][2, ListGridView[TabIndex].RowCount - 1].Value = AddKodIn.Text;
-                ListGridView[TabIndex][3, ListGridView[TabIndex].RowCount - 1].Value = AddCostIn.Text;
-                ListGridView[TabIndex][4, ListGridView[TabIndex].RowCount - 1].Value = AddSaleIn.Text;
-                ListGridView[TabIndex][5, ListGridView[TabIndex].RowCount - 1].Value = AddMinSaleIn.Text;
-                ListGridView[TabIndex][6, ListGridView[TabIndex].RowCount - 1].Value = AddMaxSaleIn.Text;
+                ListGridView[invoiceInTab].Rows.Add(1);
+                ListGridView[invoiceInTab][0, ListGridView[invoiceInTab].RowCount - 1].Value = AddartIn.Text;
+                ListGridView[invoiceInTab][1, ListGridView[invoiceInTab].RowCount - 1].Value = AddNameIn.Text;
+                ListGridView[invoiceInTab][2, ListGridView[invoiceInTab].RowCount - 1].Value = AddKodIn.Text;
+                ListGridView[invoiceInTab][3, ListGridView[invoiceInTab].RowCount - 1].Value = AddCostIn.Text;
+                ListGridView[invoiceInTab][4, ListGridView[invoiceInTab].RowCount - 1].Value = AddSaleIn.Text;
+                ListGridView[invoiceInTab][5, ListGridView[invoiceInTab].RowCount - 1].Value = AddMinSaleIn.Text;
+                ListGridView[invoiceInTab][6, ListGridView[invoiceInTab].RowCount - 1].Value = AddMaxSaleIn.Text;
                 
             }
         }

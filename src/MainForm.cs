@@ -21,7 +21,7 @@ namespace ShoeStore
 		
 		public bool utovar = true;
 		
-		private int TabIndex = 0;
+		private int invoiceInTab = 0;
 		
 		private System.ComponentModel.IContainer components = null;
 		
