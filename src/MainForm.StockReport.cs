@@ -23,8 +23,8 @@ namespace ShoeStore
                 FormUserReport.ReportsBox.Clear();
                 // формирование инструкций фильтрации к запросам объектов которых отображать
                 System.Collections.Generic.List<string> reports = new System.Collections.Generic.List<string>();
-                bool tmpComing = true;
-                bool tmpExpense = true;
+                bool hasExpenseRow = true;
+                bool hasComingRow = true;
                 int tmpArtikul = 0;
                 int tmpCode = 0;
                 int tmpSize = 0;
@@ -134,8 +134,8 @@ namespace ShoeStore
                     commBackTail.CommandText = commBackTail.CommandText + " GROUP BY EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE ORDER BY EXPENSE.ARTICUL ASC,EXPENSE.CODE,EXPENSE.SIZE;";
                     System.Data.IDataReader readerComeTail = commComeTail.ExecuteReader();
                     System.Data.IDataReader readerBackTail = commBackTail.ExecuteReader();
-                    tmpComing = true;
-                    tmpExpense = true;
+                    hasExpenseRow = true;
+                    hasComingRow = true;
                     sizeCount = 0;
                     tmpCount = 0;
                     sizeChoice = 65;
@@ -143,12 +143,12 @@ namespace ShoeStore
                     tmpCode = 0;
                     tmpSize = 0;
                     tmpCount2 = 0;
-                    if (readerBackTail.Read() == false) tmpComing = false;    // проверка на наличие в справочнике расхода
-                    if (readerComeTail.Read() == false) tmpExpense = false;    // проверка на наличие в справочнике прихода
-                    while (tmpComing == true || tmpExpense == true)
+                    if (readerBackTail.Read() == false) hasExpenseRow = false;    // проверка на наличие в справочнике расхода
+                    if (readerComeTail.Read() == false) hasComingRow = false;    // проверка на наличие в справочнике прихода
+                    while (hasExpenseRow == true || hasComingRow == true)
                     {
                         // условие, если только приход
-                        if (tmpComing == false && tmpExpense == true)
+                        if (hasExpenseRow == false && hasComingRow == true)
                         {
                             if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                             {
@@ -175,10 +175,10 @@ namespace ShoeStore
                                 tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
                             }
                             // идем вперед к следующей записи
-                            if (readerComeTail.Read() == false) tmpExpense = false;
+                            if (readerComeTail.Read() == false) hasComingRow = false;
                         }
                         // условие, если только расход
-                        if (tmpComing == true && tmpExpense == false)
+                        if (hasExpenseRow == true && hasComingRow == false)
                         {
                             if (System.Convert.ToInt32(readerBackTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerBackTail["CODE"]) == tmpCode)
                             {
@@ -205,9 +205,9 @@ namespace ShoeStore
                                 tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);
                             }
                             // идем вперед к следующей записи
-                            if (readerBackTail.Read() == false) tmpComing = false;
+                            if (readerBackTail.Read() == false) hasExpenseRow = false;
                         }
-                        if (tmpComing == true && tmpExpense == true)
+                        if (hasExpenseRow == true && hasComingRow == true)
                         {
                             //если продукты прихода и расхода выровняны
                             
@@ -227,8 +227,8 @@ namespace ShoeStore
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
-                                        if (readerBackTail.Read() == false) tmpComing = false;
-                                        if (readerComeTail.Read() == false) tmpExpense = false;
+                                        if (readerBackTail.Read() == false) hasExpenseRow = false;
+                                        if (readerComeTail.Read() == false) hasComingRow = false;
                                     }
                                     else
                                     {
@@ -244,15 +244,15 @@ namespace ShoeStore
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
-                                        if (readerBackTail.Read() == false) tmpComing = false;
-                                        if (readerComeTail.Read() == false) tmpExpense = false;
+                                        if (readerBackTail.Read() == false) hasExpenseRow = false;
+                                        if (readerComeTail.Read() == false) hasComingRow = false;
                                     }
                                 }
                                 else
                                 {
                                     // если результат 0 то напускаем
-                                    if (readerBackTail.Read() == false) tmpComing = false;
-                                    if (readerComeTail.Read() == false) tmpExpense = false;
+                                    if (readerBackTail.Read() == false) hasExpenseRow = false;
+                                    if (readerComeTail.Read() == false) hasComingRow = false;
                                 }
                             }
                             else
@@ -291,7 +291,7 @@ namespace ShoeStore
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
                                     }
                                     // идем вперед к следующей записи
-                                    if (readerComeTail.Read() == false) tmpExpense = false;
+                                    if (readerComeTail.Read() == false) hasComingRow = false;
                                 }
                                 else
                                 {
@@ -322,7 +322,7 @@ namespace ShoeStore
                                         tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);
                                     }
                                     // идем вперед к следующей записи
-                                    if (readerBackTail.Read() == false) tmpComing = false;
+                                    if (readerBackTail.Read() == false) hasExpenseRow = false;
                                 }
                             }
                         }
