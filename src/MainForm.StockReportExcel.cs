@@ -11,8 +11,8 @@ namespace ShoeStore {
         void buttonReportsTailings_Click(object sender, EventArgs e) {
             try {
                 labelcount.Text = "";
-                Boolean flag = true;
-                Boolean flag2 = true;
+                Boolean hasExpenseRow = true;
+                Boolean hasComingRow = true;
                 Int32 LastArticul = 0;
                 Int32 LastCode = 0;
                 Int32 LastSize = 0;
@@ -107,8 +107,8 @@ namespace ShoeStore {
                     command2.CommandText = command2.CommandText + " GROUP BY EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE ORDER BY EXPENSE.ARTICUL ASC,EXPENSE.CODE,EXPENSE.SIZE;";
                     IDataReader reader = command.ExecuteReader();
                     IDataReader reader2 = command2.ExecuteReader();
-                    flag = true;
-                    flag2 = true;
+                    hasExpenseRow = true;
+                    hasComingRow = true;
                     count = 0;
                     count_price = 0;
                     k = 65;
@@ -116,10 +116,10 @@ namespace ShoeStore {
                     LastCode = 0;
                     LastSize = 0;
                     AllCount_count = 0;
-                    if (!reader2.Read()) flag = false;
-                    if (!reader.Read()) flag2 = false;
-                    while (flag == true || flag2 == true) {
-                        if (flag == false && flag2 == true) {
+                    if (!reader2.Read()) hasExpenseRow = false;
+                    if (!reader.Read()) hasComingRow = false;
+                    while (hasExpenseRow == true || hasComingRow == true) {
+                        if (hasExpenseRow == false && hasComingRow == true) {
                             if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
                                 count_price += Convert.ToInt32(reader["COMING_COUNT"]);
@@ -154,9 +154,9 @@ namespace ShoeStore {
                                 LastCode = Convert.ToInt32(reader["CODE"]);
                                 LastSize = Convert.ToInt32(reader["SIZE"]);
                             }
-                            if (!reader.Read()) flag2 = false;
+                            if (!reader.Read()) hasComingRow = false;
                         }
-                        if (flag == true && flag2 == false) {
+                        if (hasExpenseRow == true && hasComingRow == false) {
                             if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
                                 count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
@@ -193,9 +193,9 @@ namespace ShoeStore {
                                 LastCode = Convert.ToInt32(reader2["CODE"]);
                                 LastSize = Convert.ToInt32(reader2["SIZE"]);
                             }
-                            if (!reader2.Read()) flag = false;
+                            if (!reader2.Read()) hasExpenseRow = false;
                         }
-                        if (flag == true && flag2 == true) {
+                        if (hasExpenseRow == true && hasComingRow == true) {
                             if (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"]) && Convert.ToInt32(reader["CODE"]) == Convert.ToInt32(reader2["CODE"]) && Convert.ToInt32(reader["SIZE"]) == Convert.ToInt32(reader2["SIZE"])) {
                                 if (Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]) != 0) {
                                     if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
@@ -211,8 +211,8 @@ namespace ShoeStore {
                                         LastArticul = Convert.ToInt32(reader["ARTICUL"]);
                                         LastCode = Convert.ToInt32(reader["CODE"]);
                                         LastSize = Convert.ToInt32(reader["SIZE"]);
-                                        if (!reader2.Read()) flag = false;
-                                        if (!reader.Read()) flag2 = false;
+                                        if (!reader2.Read()) hasExpenseRow = false;
+                                        if (!reader.Read()) hasComingRow = false;
                                     } else {
                                         k = 65;
                                         excel1.SetMerge("A1:O1", true);
@@ -235,12 +235,12 @@ namespace ShoeStore {
                                         LastArticul = Convert.ToInt32(reader["ARTICUL"]);
                                         LastCode = Convert.ToInt32(reader["CODE"]);
                                         LastSize = Convert.ToInt32(reader["SIZE"]);
-                                        if (!reader2.Read()) flag = false;
-                                        if (!reader.Read()) flag2 = false;
+                                        if (!reader2.Read()) hasExpenseRow = false;
+                                        if (!reader.Read()) hasComingRow = false;
                                     }
                                 } else {
-                                    if (!reader2.Read()) flag = false;
-                                    if (!reader.Read()) flag2 = false;
+                                    if (!reader2.Read()) hasExpenseRow = false;
+                                    if (!reader.Read()) hasComingRow = false;
                                 }
                             } else if ((Convert.ToInt32(reader["ARTICUL"]) < Convert.ToInt32(reader2["ARTICUL"])) || (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"])) && (Convert.ToInt32(reader["CODE"]) < Convert.ToInt32(reader2["CODE"])) || (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"])) && (Convert.ToInt32(reader["CODE"]) == Convert.ToInt32(reader2["CODE"])) && (Convert.ToInt32(reader["SIZE"]) < Convert.ToInt32(reader2["SIZE"]))) {
                                 if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
@@ -277,7 +277,7 @@ namespace ShoeStore {
                                     LastCode = Convert.ToInt32(reader["CODE"]);
                                     LastSize = Convert.ToInt32(reader["SIZE"]);
                                 }
-                                if (!reader.Read()) flag2 = false;
+                                if (!reader.Read()) hasComingRow = false;
                             } else {
                                 if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
@@ -315,7 +315,7 @@ namespace ShoeStore {
                                     LastCode = Convert.ToInt32(reader2["CODE"]);
                                     LastSize = Convert.ToInt32(reader2["SIZE"]);
                                 }
-                                if (!reader2.Read()) flag = false;
+                                if (!reader2.Read()) hasExpenseRow = false;
                             }
                         }
                         count += 1;
