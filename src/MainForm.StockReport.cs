@@ -28,8 +28,7 @@ namespace ShoeStore
                 int tmpArtikul = 0;
                 int tmpCode = 0;
                 int tmpSize = 0;
-                int tmpCount = 0;
-                int sizeChoice = 65;
+                int processedCount = 0;
                 int sizeCount = 0;
                 int tmpCount2 = 0;
                 int SummCount = 0;
@@ -137,8 +136,7 @@ namespace ShoeStore
                     hasExpenseRow = true;
                     hasComingRow = true;
                     sizeCount = 0;
-                    tmpCount = 0;
-                    sizeChoice = 65;
+                    processedCount = 0;
                     tmpArtikul = 0;
                     tmpCode = 0;
                     tmpSize = 0;
@@ -232,7 +230,6 @@ namespace ShoeStore
                                     }
                                     else
                                     {
-                                        sizeChoice = 65;
                                         sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
@@ -326,8 +323,8 @@ namespace ShoeStore
                                 }
                             }
                         }
-                        tmpCount = tmpCount + sizeChoice - 64;
-                        labelcount.Text = "Сформированно: " + System.Convert.ToString(tmpCount);
+                        processedCount = processedCount + 1;
+                        labelcount.Text = "Сформированно: " + System.Convert.ToString(processedCount);
                     }
                     SummCount = SummCount + sizeCount;
                     reports.Add("Всего: " + System.Convert.ToString(sizeCount));
