@@ -26,7 +26,11 @@ namespace ShoeStore {
                 Font F = new Font("Times New Roman", 12);
                 excel1.SetMerge("A1:O1", true);
                 excel1.SetFont("A1", F, true, false);
-                if (checkTail.Checked) excel1.SetValue("A1", "Остатки товара по  " + dateTail.Value.ToString("dd.MM.yyyy") + " 23:59:59"); else excel1.SetValue("A1", "Остатки товара на  " + System.DateTime.Now.ToString("dd.MM.yy HH:mm:ss"));
+                if (checkTail.Checked) {
+                    excel1.SetValue("A1", "Остатки товара по  " + dateTail.Value.ToString("dd.MM.yyyy") + " 23:59:59");
+                } else {
+                    excel1.SetValue("A1", "Остатки товара на  " + System.DateTime.Now.ToString("dd.MM.yy HH:mm:ss"));
+                }
                 excel1.SetMerge("A2:O2", true);
                 excel1.SetFont("A2", F, true, false);
                 excel1.SetColumnWidth("A1:O1", 12);
