@@ -67,10 +67,10 @@ namespace ShoeStore
                     System.Data.SQLite.SQLiteCommand commBackTail = con2Tail.CreateCommand();
                     commComeTail.CommandText = "SELECT  COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE,SUM(COMING.COUNT) AS COMING_COUNT FROM COMING,PRODUKT ";
                     commBackTail.CommandText = "SELECT  EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE,SUM(EXPENSE.COUNT) AS EXPENSE_COUNT FROM EXPENSE,PRODUKT ";
-                    bool vion = true;
+                    bool needWhere = true;
                     commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.ARTICUL= PRODUKT.ID AND ID_OBJECTS=" + System.Convert.ToString(ObjectsIDList[viewBoxID]);
                     commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.ARTICUL= PRODUKT.ID AND EXPENSE.ID_OBJECTS=" + System.Convert.ToString(ObjectsIDList[viewBoxID]);
-                    vion = false;
+                    needWhere = false;
                     if (checkTail.Checked == true)
                     {
                         commComeTail.CommandText = commComeTail.CommandText + " AND COMING.DATE <= @DATES ";
@@ -81,7 +81,7 @@ namespace ShoeStore
                     
                     if (TailArt.Text != "")
                     {
-                        if (vion == true)
+                        if (needWhere == true)
                         {
                             commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.ARTICUL=@ARTICUL";
                             commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.ARTICUL=@ARTICUL";
@@ -93,12 +93,12 @@ namespace ShoeStore
                         }
                         commComeTail.Parameters.AddWithValue("ARTICUL", TailArt.Text);
                         commBackTail.Parameters.AddWithValue("ARTICUL", TailArt.Text);
-                        vion = false;
+                        needWhere = false;
                     }
                     // добавление при наличии кода
                     if (TailKod.Text != "")
                     {
-                        if (vion == true)
+                        if (needWhere == true)
                         {
                             commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.CODE=@CODE";
                             commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.CODE=@CODE";
@@ -110,12 +110,12 @@ namespace ShoeStore
                         }
                         commComeTail.Parameters.AddWithValue("CODE", TailKod.Text);
                         commBackTail.Parameters.AddWithValue("CODE", TailKod.Text);
-                        vion = false;
+                        needWhere = false;
                     }
                     // добавление при наличии размера
                     if (TailSize.Text != "")
                     {
-                        if (vion == true)
+                        if (needWhere == true)
                         {
                             commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.SIZE=@SIZE";
                             commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.SIZE=@SIZE";
@@ -127,7 +127,7 @@ namespace ShoeStore
                         }
                         commComeTail.Parameters.AddWithValue("SIZE", TailSize.Text);
                         commBackTail.Parameters.AddWithValue("SIZE", TailSize.Text);
-                        vion = false;
+                        needWhere = false;
                     }
                     commComeTail.CommandText = commComeTail.CommandText + " GROUP BY COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE ORDER BY COMING.ARTICUL ASC,COMING.CODE,COMING.SIZE;";
                     commBackTail.CommandText = commBackTail.CommandText + " GROUP BY EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE ORDER BY EXPENSE.ARTICUL ASC,EXPENSE.CODE,EXPENSE.SIZE;";

@@ -61,10 +61,10 @@ namespace ShoeStore {
                     SQLiteCommand command2 = m_dbConnection2.CreateCommand();
                     command.CommandText = "SELECT  COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE,SUM(COMING.COUNT) AS COMING_COUNT FROM COMING,PRODUKT ";
                     command2.CommandText = "SELECT  EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE,SUM(EXPENSE.COUNT) AS EXPENSE_COUNT FROM EXPENSE,PRODUKT ";
-                    Boolean FlagCount = true;
+                    Boolean needWhere = true;
                     command.CommandText = command.CommandText + " WHERE COMING.ARTICUL= PRODUKT.ID AND ID_OBJECTS=" + Convert.ToString(ObjectsIDList[IndexObject]);
                     command2.CommandText = command2.CommandText + " WHERE EXPENSE.ARTICUL= PRODUKT.ID AND EXPENSE.ID_OBJECTS=" + Convert.ToString(ObjectsIDList[IndexObject]);
-                    FlagCount = false;
+                    needWhere = false;
                     if (checkTail.Checked) {
                         command.CommandText = command.CommandText + " AND COMING.DATE <= @DATES ";
                         command2.CommandText = command2.CommandText + " AND EXPENSE.DATE <= @DATES ";
@@ -72,7 +72,7 @@ namespace ShoeStore {
                         command2.Parameters.AddWithValue("DATES", DateTimeSQLiteFinish(dateTail.Value));
                     }
                     if (TailArt.Text != "") {
-                        if (FlagCount) {
+                        if (needWhere) {
                             command.CommandText = command.CommandText + " WHERE COMING.ARTICUL=@ARTICUL";
                             command2.CommandText = command2.CommandText + " WHERE EXPENSE.ARTICUL=@ARTICUL";
                         } else {
@@ -81,10 +81,10 @@ namespace ShoeStore {
                         }
                         command.Parameters.AddWithValue("ARTICUL", TailArt.Text);
                         command2.Parameters.AddWithValue("ARTICUL", TailArt.Text);
-                        FlagCount = false;
+                        needWhere = false;
                     }
                     if (TailKod.Text != "") {
-                        if (FlagCount) {
+                        if (needWhere) {
                             command.CommandText = command.CommandText + " WHERE COMING.CODE=@CODE";
                             command2.CommandText = command2.CommandText + " WHERE EXPENSE.CODE=@CODE";
                         } else {
@@ -93,10 +93,10 @@ namespace ShoeStore {
                         }
                         command.Parameters.AddWithValue("CODE", TailKod.Text);
                         command2.Parameters.AddWithValue("CODE", TailKod.Text);
-                        FlagCount = false;
+                        needWhere = false;
                     }
                     if (TailSize.Text != "") {
-                        if (FlagCount) {
+                        if (needWhere) {
                             command.CommandText = command.CommandText + " WHERE COMING.SIZE=@SIZE";
                             command2.CommandText = command2.CommandText + " WHERE EXPENSE.SIZE=@SIZE";
                         } else {
@@ -105,7 +105,7 @@ namespace ShoeStore {
                         }
                         command.Parameters.AddWithValue("SIZE", TailSize.Text);
                         command2.Parameters.AddWithValue("SIZE", TailSize.Text);
-                        FlagCount = false;
+                        needWhere = false;
                     }
                     command.CommandText = command.CommandText + " GROUP BY COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE ORDER BY COMING.ARTICUL ASC,COMING.CODE,COMING.SIZE;";
                     command2.CommandText = command2.CommandText + " GROUP BY EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE ORDER BY EXPENSE.ARTICUL ASC,EXPENSE.CODE,EXPENSE.SIZE;";
