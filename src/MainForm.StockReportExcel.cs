@@ -35,22 +35,22 @@ namespace ShoeStore {
                 excel1.SetFont("A2", F, true, false);
                 excel1.SetColumnWidth("A1:O1", 12);
                 int IndexObject = 0;
-                int k1 = 1;
+                int objectsEnd = 1;
                 if (BoxObject.Text != "Все") {
-                    k1 = 2;
+                    objectsEnd = 2;
                 } else {
-                    k1 = BoxObject.Items.Count;
+                    objectsEnd = BoxObject.Items.Count;
                 }
                 int headerrownumber = 2;
-                for (int i2 = 1; i2 < k1; i2++) {
+                for (int i = 1; i < objectsEnd; i++) {
                     headerrownumber += 1;
                     excel1.SetFont("A" + Convert.ToString(headerrownumber), F, true, false);
                     if (BoxObject.Text != "Все") {
                         excel1.SetValue("A" + Convert.ToString(headerrownumber), "По объекту : " + BoxObject.Text);
                         IndexObject = BoxObject.SelectedIndex;
                     } else {
-                        excel1.SetValue("A" + Convert.ToString(headerrownumber), "По объекту : " + BoxObject.Items[i2].ToString());
-                        IndexObject = i2;
+                        excel1.SetValue("A" + Convert.ToString(headerrownumber), "По объекту : " + BoxObject.Items[i].ToString());
+                        IndexObject = i;
                     }
                     headerrownumber += 1;
                     SQLiteConnection m_dbConnection = new SQLiteConnection(connectionString);
