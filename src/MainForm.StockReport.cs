@@ -29,7 +29,7 @@ namespace ShoeStore
                 int tmpCode = 0;
                 int tmpSize = 0;
                 int processedCount = 0;
-                int sizeCount = 0;
+                int objectTotal = 0;
                 int tmpCount2 = 0;
                 int SummCount = 0;
                 if (checkTail.Checked == true)
@@ -135,7 +135,7 @@ namespace ShoeStore
                     System.Data.IDataReader readerBackTail = commBackTail.ExecuteReader();
                     hasExpenseRow = true;
                     hasComingRow = true;
-                    sizeCount = 0;
+                    objectTotal = 0;
                     processedCount = 0;
                     tmpArtikul = 0;
                     tmpCode = 0;
@@ -150,7 +150,7 @@ namespace ShoeStore
                         {
                             if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                             {
-                                sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                 reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -160,7 +160,7 @@ namespace ShoeStore
                             }
                             else
                             {
-                                sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                 reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -180,7 +180,7 @@ namespace ShoeStore
                         {
                             if (System.Convert.ToInt32(readerBackTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerBackTail["CODE"]) == tmpCode)
                             {
-                                sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 tmpCount2 = tmpCount2 - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                 reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -190,7 +190,7 @@ namespace ShoeStore
                             }
                             else
                             {
-                                sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 tmpCount2 = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 reports.Add("Артикул: " + System.Convert.ToString(readerBackTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerBackTail["NAME"]) + "     Код: " + System.Convert.ToString(readerBackTail["CODE"]));
                                 reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -218,7 +218,7 @@ namespace ShoeStore
 
                                     if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                                     {
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                         reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"])).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -230,7 +230,7 @@ namespace ShoeStore
                                     }
                                     else
                                     {
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -265,7 +265,7 @@ namespace ShoeStore
                                 {
                                     if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                                     {
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                         reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -275,7 +275,7 @@ namespace ShoeStore
                                     }
                                     else
                                     {
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -296,7 +296,7 @@ namespace ShoeStore
                                     if (System.Convert.ToInt32(readerBackTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerBackTail["CODE"]) == tmpCode)
                                     {
                                         
-                                        sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = tmpCount2 - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                         reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -306,7 +306,7 @@ namespace ShoeStore
                                     }
                                     else
                                     {
-                                        sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerBackTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerBackTail["NAME"]) + "     Код: " + System.Convert.ToString(readerBackTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -326,8 +326,8 @@ namespace ShoeStore
                         processedCount = processedCount + 1;
                         labelcount.Text = "Сформированно: " + System.Convert.ToString(processedCount);
                     }
-                    SummCount = SummCount + sizeCount;
-                    reports.Add("Всего: " + System.Convert.ToString(sizeCount));
+                    SummCount = SummCount + objectTotal;
+                    reports.Add("Всего: " + System.Convert.ToString(objectTotal));
                     LinForCount += 1;
                     LinForCount += 1;
 

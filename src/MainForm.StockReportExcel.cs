@@ -18,7 +18,7 @@ namespace ShoeStore {
                 Int32 LastSize = 0;
                 Int32 count = 0;
                 int k = 65;
-                int count_price = 0;
+                int objectTotal = 0;
                 int AllCount = 0;
                 int AllCount_count = 0;
                 Excel excel1 = new Excel();
@@ -114,7 +114,7 @@ namespace ShoeStore {
                     hasExpenseRow = true;
                     hasComingRow = true;
                     count = 0;
-                    count_price = 0;
+                    objectTotal = 0;
                     k = 65;
                     LastArticul = 0;
                     LastCode = 0;
@@ -126,7 +126,7 @@ namespace ShoeStore {
                         if (hasExpenseRow == false && hasComingRow == true) {
                             if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                 AllCount_count += Convert.ToInt32(reader["COMING_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(reader["COMING_COUNT"]));
@@ -143,7 +143,7 @@ namespace ShoeStore {
                                 excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader["NAME"]) + "     Код: " + Convert.ToString(reader["CODE"]));
                                 headerrownumber += 1;
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                 AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -163,7 +163,7 @@ namespace ShoeStore {
                         if (hasExpenseRow == true && hasComingRow == false) {
                             if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 AllCount_count -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader2["SIZE"]));
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
@@ -181,7 +181,7 @@ namespace ShoeStore {
                                 excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader2["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader2["NAME"]) + "     Код: " + Convert.ToString(reader2["CODE"]));
                                 headerrownumber += 1;
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 AllCount_count = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -204,7 +204,7 @@ namespace ShoeStore {
                                 if (Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]) != 0) {
                                     if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                         excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                        count_price = count_price + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         AllCount_count = AllCount_count + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"])));
@@ -224,7 +224,7 @@ namespace ShoeStore {
                                         excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader["NAME"]) + "     Код: " + Convert.ToString(reader["CODE"]));
                                         headerrownumber += 1;
                                         excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                        count_price = count_price + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -249,7 +249,7 @@ namespace ShoeStore {
                             } else if ((Convert.ToInt32(reader["ARTICUL"]) < Convert.ToInt32(reader2["ARTICUL"])) || (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"])) && (Convert.ToInt32(reader["CODE"]) < Convert.ToInt32(reader2["CODE"])) || (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"])) && (Convert.ToInt32(reader["CODE"]) == Convert.ToInt32(reader2["CODE"])) && (Convert.ToInt32(reader["SIZE"]) < Convert.ToInt32(reader2["SIZE"]))) {
                                 if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                    objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                     AllCount_count += Convert.ToInt32(reader["COMING_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(reader["COMING_COUNT"]));
@@ -266,7 +266,7 @@ namespace ShoeStore {
                                     excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader["NAME"]) + "     Код: " + Convert.ToString(reader["CODE"]));
                                     headerrownumber += 1;
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                    objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                     AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -285,7 +285,7 @@ namespace ShoeStore {
                             } else {
                                 if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                    objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     AllCount_count -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader2["SIZE"]));
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
@@ -303,7 +303,7 @@ namespace ShoeStore {
                                     excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader2["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader2["NAME"]) + "     Код: " + Convert.ToString(reader2["CODE"]));
                                     headerrownumber += 1;
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                    objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     AllCount_count = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -327,8 +327,8 @@ namespace ShoeStore {
                     }
                     excel1.SetFont("A" + Convert.ToString(headerrownumber + 1) + ":B" + Convert.ToString(headerrownumber + 1), new Font("Times New Roman", 10, FontStyle.Italic), true, false);
                     excel1.SetValue("A" + Convert.ToString(headerrownumber + 1), "Всего:");
-                    excel1.SetValue("B" + Convert.ToString(headerrownumber + 1), Convert.ToString(count_price));
-                    AllCount = AllCount + count_price;
+                    excel1.SetValue("B" + Convert.ToString(headerrownumber + 1), Convert.ToString(objectTotal));
+                    AllCount = AllCount + objectTotal;
                     headerrownumber = headerrownumber + 1;
                     headerrownumber = headerrownumber + 1;
                     reader2.Close();
