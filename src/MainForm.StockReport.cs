@@ -23,14 +23,13 @@ namespace ShoeStore
                 FormUserReport.ReportsBox.Clear();
                 // формирование инструкций фильтрации к запросам объектов которых отображать
                 System.Collections.Generic.List<string> reports = new System.Collections.Generic.List<string>();
-                bool tmpComing = true;
-                bool tmpExpense = true;
+                bool hasExpenseRow = true;
+                bool hasComingRow = true;
                 int tmpArtikul = 0;
                 int tmpCode = 0;
                 int tmpSize = 0;
-                int tmpCount = 0;
-                int sizeChoice = 65;
-                int sizeCount = 0;
+                int processedCount = 0;
+                int objectTotal = 0;
                 int tmpCount2 = 0;
                 int SummCount = 0;
                 if (checkTail.Checked == true)
@@ -68,10 +67,10 @@ namespace ShoeStore
                     System.Data.SQLite.SQLiteCommand commBackTail = con2Tail.CreateCommand();
                     commComeTail.CommandText = "SELECT  COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE,SUM(COMING.COUNT) AS COMING_COUNT FROM COMING,PRODUKT ";
                     commBackTail.CommandText = "SELECT  EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE,SUM(EXPENSE.COUNT) AS EXPENSE_COUNT FROM EXPENSE,PRODUKT ";
-                    bool vion = true;
+                    bool needWhere = true;
                     commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.ARTICUL= PRODUKT.ID AND ID_OBJECTS=" + System.Convert.ToString(ObjectsIDList[viewBoxID]);
                     commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.ARTICUL= PRODUKT.ID AND EXPENSE.ID_OBJECTS=" + System.Convert.ToString(ObjectsIDList[viewBoxID]);
-                    vion = false;
+                    needWhere = false;
                     if (checkTail.Checked == true)
                     {
                         commComeTail.CommandText = commComeTail.CommandText + " AND COMING.DATE <= @DATES ";
@@ -82,7 +81,7 @@ namespace ShoeStore
                     
                     if (TailArt.Text != "")
                     {
-                        if (vion == true)
+                        if (needWhere == true)
                         {
                             commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.ARTICUL=@ARTICUL";
                             commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.ARTICUL=@ARTICUL";
@@ -94,12 +93,12 @@ namespace ShoeStore
                         }
                         commComeTail.Parameters.AddWithValue("ARTICUL", TailArt.Text);
                         commBackTail.Parameters.AddWithValue("ARTICUL", TailArt.Text);
-                        vion = false;
+                        needWhere = false;
                     }
                     // добавление при наличии кода
                     if (TailKod.Text != "")
                     {
-                        if (vion == true)
+                        if (needWhere == true)
                         {
                             commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.CODE=@CODE";
                             commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.CODE=@CODE";
@@ -111,12 +110,12 @@ namespace ShoeStore
                         }
                         commComeTail.Parameters.AddWithValue("CODE", TailKod.Text);
                         commBackTail.Parameters.AddWithValue("CODE", TailKod.Text);
-                        vion = false;
+                        needWhere = false;
                     }
                     // добавление при наличии размера
                     if (TailSize.Text != "")
                     {
-                        if (vion == true)
+                        if (needWhere == true)
                         {
                             commComeTail.CommandText = commComeTail.CommandText + " WHERE COMING.SIZE=@SIZE";
                             commBackTail.CommandText = commBackTail.CommandText + " WHERE EXPENSE.SIZE=@SIZE";
@@ -128,31 +127,30 @@ namespace ShoeStore
                         }
                         commComeTail.Parameters.AddWithValue("SIZE", TailSize.Text);
                         commBackTail.Parameters.AddWithValue("SIZE", TailSize.Text);
-                        vion = false;
+                        needWhere = false;
                     }
                     commComeTail.CommandText = commComeTail.CommandText + " GROUP BY COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE ORDER BY COMING.ARTICUL ASC,COMING.CODE,COMING.SIZE;";
                     commBackTail.CommandText = commBackTail.CommandText + " GROUP BY EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE ORDER BY EXPENSE.ARTICUL ASC,EXPENSE.CODE,EXPENSE.SIZE;";
                     System.Data.IDataReader readerComeTail = commComeTail.ExecuteReader();
                     System.Data.IDataReader readerBackTail = commBackTail.ExecuteReader();
-                    tmpComing = true;
-                    tmpExpense = true;
-                    sizeCount = 0;
-                    tmpCount = 0;
-                    sizeChoice = 65;
+                    hasExpenseRow = true;
+                    hasComingRow = true;
+                    objectTotal = 0;
+                    processedCount = 0;
                     tmpArtikul = 0;
                     tmpCode = 0;
                     tmpSize = 0;
                     tmpCount2 = 0;
-                    if (readerBackTail.Read() == false) tmpComing = false;    // проверка на наличие в справочнике расхода
-                    if (readerComeTail.Read() == false) tmpExpense = false;    // проверка на наличие в справочнике прихода
-                    while (tmpComing == true || tmpExpense == true)
+                    if (readerBackTail.Read() == false) hasExpenseRow = false;    // проверка на наличие в справочнике расхода
+                    if (readerComeTail.Read() == false) hasComingRow = false;    // проверка на наличие в справочнике прихода
+                    while (hasExpenseRow == true || hasComingRow == true)
                     {
                         // условие, если только приход
-                        if (tmpComing == false && tmpExpense == true)
+                        if (hasExpenseRow == false && hasComingRow == true)
                         {
                             if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                             {
-                                sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                 reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -162,7 +160,7 @@ namespace ShoeStore
                             }
                             else
                             {
-                                sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                 reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -175,14 +173,14 @@ namespace ShoeStore
                                 tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
                             }
                             // идем вперед к следующей записи
-                            if (readerComeTail.Read() == false) tmpExpense = false;
+                            if (readerComeTail.Read() == false) hasComingRow = false;
                         }
                         // условие, если только расход
-                        if (tmpComing == true && tmpExpense == false)
+                        if (hasExpenseRow == true && hasComingRow == false)
                         {
                             if (System.Convert.ToInt32(readerBackTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerBackTail["CODE"]) == tmpCode)
                             {
-                                sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 tmpCount2 = tmpCount2 - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                 reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -192,7 +190,7 @@ namespace ShoeStore
                             }
                             else
                             {
-                                sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 tmpCount2 = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 reports.Add("Артикул: " + System.Convert.ToString(readerBackTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerBackTail["NAME"]) + "     Код: " + System.Convert.ToString(readerBackTail["CODE"]));
                                 reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -205,9 +203,9 @@ namespace ShoeStore
                                 tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);
                             }
                             // идем вперед к следующей записи
-                            if (readerBackTail.Read() == false) tmpComing = false;
+                            if (readerBackTail.Read() == false) hasExpenseRow = false;
                         }
-                        if (tmpComing == true && tmpExpense == true)
+                        if (hasExpenseRow == true && hasComingRow == true)
                         {
                             //если продукты прихода и расхода выровняны
                             
@@ -220,20 +218,19 @@ namespace ShoeStore
 
                                     if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                                     {
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                         reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"])).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
-                                        if (readerBackTail.Read() == false) tmpComing = false;
-                                        if (readerComeTail.Read() == false) tmpExpense = false;
+                                        if (readerBackTail.Read() == false) hasExpenseRow = false;
+                                        if (readerComeTail.Read() == false) hasComingRow = false;
                                     }
                                     else
                                     {
-                                        sizeChoice = 65;
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -244,15 +241,15 @@ namespace ShoeStore
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
-                                        if (readerBackTail.Read() == false) tmpComing = false;
-                                        if (readerComeTail.Read() == false) tmpExpense = false;
+                                        if (readerBackTail.Read() == false) hasExpenseRow = false;
+                                        if (readerComeTail.Read() == false) hasComingRow = false;
                                     }
                                 }
                                 else
                                 {
                                     // если результат 0 то напускаем
-                                    if (readerBackTail.Read() == false) tmpComing = false;
-                                    if (readerComeTail.Read() == false) tmpExpense = false;
+                                    if (readerBackTail.Read() == false) hasExpenseRow = false;
+                                    if (readerComeTail.Read() == false) hasComingRow = false;
                                 }
                             }
                             else
@@ -268,7 +265,7 @@ namespace ShoeStore
                                 {
                                     if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                                     {
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                         reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -278,7 +275,7 @@ namespace ShoeStore
                                     }
                                     else
                                     {
-                                        sizeCount = sizeCount + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                        objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -291,7 +288,7 @@ namespace ShoeStore
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
                                     }
                                     // идем вперед к следующей записи
-                                    if (readerComeTail.Read() == false) tmpExpense = false;
+                                    if (readerComeTail.Read() == false) hasComingRow = false;
                                 }
                                 else
                                 {
@@ -299,7 +296,7 @@ namespace ShoeStore
                                     if (System.Convert.ToInt32(readerBackTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerBackTail["CODE"]) == tmpCode)
                                     {
                                         
-                                        sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = tmpCount2 - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
                                         reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
@@ -309,7 +306,7 @@ namespace ShoeStore
                                     }
                                     else
                                     {
-                                        sizeCount = sizeCount - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         tmpCount2 = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerBackTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerBackTail["NAME"]) + "     Код: " + System.Convert.ToString(readerBackTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
@@ -322,15 +319,15 @@ namespace ShoeStore
                                         tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);
                                     }
                                     // идем вперед к следующей записи
-                                    if (readerBackTail.Read() == false) tmpComing = false;
+                                    if (readerBackTail.Read() == false) hasExpenseRow = false;
                                 }
                             }
                         }
-                        tmpCount = tmpCount + sizeChoice - 64;
-                        labelcount.Text = "Сформированно: " + System.Convert.ToString(tmpCount);
+                        processedCount = processedCount + 1;
+                        labelcount.Text = "Сформированно: " + System.Convert.ToString(processedCount);
                     }
-                    SummCount = SummCount + sizeCount;
-                    reports.Add("Всего: " + System.Convert.ToString(sizeCount));
+                    SummCount = SummCount + objectTotal;
+                    reports.Add("Всего: " + System.Convert.ToString(objectTotal));
                     LinForCount += 1;
                     LinForCount += 1;
 

@@ -11,14 +11,14 @@ namespace ShoeStore {
         void buttonReportsTailings_Click(object sender, EventArgs e) {
             try {
                 labelcount.Text = "";
-                Boolean flag = true;
-                Boolean flag2 = true;
+                Boolean hasExpenseRow = true;
+                Boolean hasComingRow = true;
                 Int32 LastArticul = 0;
                 Int32 LastCode = 0;
                 Int32 LastSize = 0;
                 Int32 count = 0;
                 int k = 65;
-                int count_price = 0;
+                int objectTotal = 0;
                 int AllCount = 0;
                 int AllCount_count = 0;
                 Excel excel1 = new Excel();
@@ -26,27 +26,31 @@ namespace ShoeStore {
                 Font F = new Font("Times New Roman", 12);
                 excel1.SetMerge("A1:O1", true);
                 excel1.SetFont("A1", F, true, false);
-                if (checkTail.Checked) excel1.SetValue("A1", "Остатки товара по  " + dateTail.Value.ToString("dd.MM.yyyy") + " 23:59:59"); else excel1.SetValue("A1", "Остатки товара на  " + System.DateTime.Now.ToString("dd.MM.yy HH:mm:ss"));
+                if (checkTail.Checked) {
+                    excel1.SetValue("A1", "Остатки товара по  " + dateTail.Value.ToString("dd.MM.yyyy") + " 23:59:59");
+                } else {
+                    excel1.SetValue("A1", "Остатки товара на  " + System.DateTime.Now.ToString("dd.MM.yy HH:mm:ss"));
+                }
                 excel1.SetMerge("A2:O2", true);
                 excel1.SetFont("A2", F, true, false);
                 excel1.SetColumnWidth("A1:O1", 12);
                 int IndexObject = 0;
-                int k1 = 1;
+                int objectsEnd = 1;
                 if (BoxObject.Text != "Все") {
-                    k1 = 2;
+                    objectsEnd = 2;
                 } else {
-                    k1 = BoxObject.Items.Count;
+                    objectsEnd = BoxObject.Items.Count;
                 }
                 int headerrownumber = 2;
-                for (int i2 = 1; i2 < k1; i2++) {
+                for (int i = 1; i < objectsEnd; i++) {
                     headerrownumber += 1;
                     excel1.SetFont("A" + Convert.ToString(headerrownumber), F, true, false);
                     if (BoxObject.Text != "Все") {
                         excel1.SetValue("A" + Convert.ToString(headerrownumber), "По объекту : " + BoxObject.Text);
                         IndexObject = BoxObject.SelectedIndex;
                     } else {
-                        excel1.SetValue("A" + Convert.ToString(headerrownumber), "По объекту : " + BoxObject.Items[i2].ToString());
-                        IndexObject = i2;
+                        excel1.SetValue("A" + Convert.ToString(headerrownumber), "По объекту : " + BoxObject.Items[i].ToString());
+                        IndexObject = i;
                     }
                     headerrownumber += 1;
                     SQLiteConnection m_dbConnection = new SQLiteConnection(connectionString);
@@ -57,10 +61,10 @@ namespace ShoeStore {
                     SQLiteCommand command2 = m_dbConnection2.CreateCommand();
                     command.CommandText = "SELECT  COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE,SUM(COMING.COUNT) AS COMING_COUNT FROM COMING,PRODUKT ";
                     command2.CommandText = "SELECT  EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE,SUM(EXPENSE.COUNT) AS EXPENSE_COUNT FROM EXPENSE,PRODUKT ";
-                    Boolean FlagCount = true;
+                    Boolean needWhere = true;
                     command.CommandText = command.CommandText + " WHERE COMING.ARTICUL= PRODUKT.ID AND ID_OBJECTS=" + Convert.ToString(ObjectsIDList[IndexObject]);
                     command2.CommandText = command2.CommandText + " WHERE EXPENSE.ARTICUL= PRODUKT.ID AND EXPENSE.ID_OBJECTS=" + Convert.ToString(ObjectsIDList[IndexObject]);
-                    FlagCount = false;
+                    needWhere = false;
                     if (checkTail.Checked) {
                         command.CommandText = command.CommandText + " AND COMING.DATE <= @DATES ";
                         command2.CommandText = command2.CommandText + " AND EXPENSE.DATE <= @DATES ";
@@ -68,7 +72,7 @@ namespace ShoeStore {
                         command2.Parameters.AddWithValue("DATES", DateTimeSQLiteFinish(dateTail.Value));
                     }
                     if (TailArt.Text != "") {
-                        if (FlagCount) {
+                        if (needWhere) {
                             command.CommandText = command.CommandText + " WHERE COMING.ARTICUL=@ARTICUL";
                             command2.CommandText = command2.CommandText + " WHERE EXPENSE.ARTICUL=@ARTICUL";
                         } else {
@@ -77,10 +81,10 @@ namespace ShoeStore {
                         }
                         command.Parameters.AddWithValue("ARTICUL", TailArt.Text);
                         command2.Parameters.AddWithValue("ARTICUL", TailArt.Text);
-                        FlagCount = false;
+                        needWhere = false;
                     }
                     if (TailKod.Text != "") {
-                        if (FlagCount) {
+                        if (needWhere) {
                             command.CommandText = command.CommandText + " WHERE COMING.CODE=@CODE";
                             command2.CommandText = command2.CommandText + " WHERE EXPENSE.CODE=@CODE";
                         } else {
@@ -89,10 +93,10 @@ namespace ShoeStore {
                         }
                         command.Parameters.AddWithValue("CODE", TailKod.Text);
                         command2.Parameters.AddWithValue("CODE", TailKod.Text);
-                        FlagCount = false;
+                        needWhere = false;
                     }
                     if (TailSize.Text != "") {
-                        if (FlagCount) {
+                        if (needWhere) {
                             command.CommandText = command.CommandText + " WHERE COMING.SIZE=@SIZE";
                             command2.CommandText = command2.CommandText + " WHERE EXPENSE.SIZE=@SIZE";
                         } else {
@@ -101,28 +105,28 @@ namespace ShoeStore {
                         }
                         command.Parameters.AddWithValue("SIZE", TailSize.Text);
                         command2.Parameters.AddWithValue("SIZE", TailSize.Text);
-                        FlagCount = false;
+                        needWhere = false;
                     }
                     command.CommandText = command.CommandText + " GROUP BY COMING.ARTICUL,PRODUKT.NAME,COMING.CODE,COMING.SIZE ORDER BY COMING.ARTICUL ASC,COMING.CODE,COMING.SIZE;";
                     command2.CommandText = command2.CommandText + " GROUP BY EXPENSE.ARTICUL,PRODUKT.NAME,EXPENSE.CODE,EXPENSE.SIZE ORDER BY EXPENSE.ARTICUL ASC,EXPENSE.CODE,EXPENSE.SIZE;";
                     IDataReader reader = command.ExecuteReader();
                     IDataReader reader2 = command2.ExecuteReader();
-                    flag = true;
-                    flag2 = true;
+                    hasExpenseRow = true;
+                    hasComingRow = true;
                     count = 0;
-                    count_price = 0;
+                    objectTotal = 0;
                     k = 65;
                     LastArticul = 0;
                     LastCode = 0;
                     LastSize = 0;
                     AllCount_count = 0;
-                    if (!reader2.Read()) flag = false;
-                    if (!reader.Read()) flag2 = false;
-                    while (flag == true || flag2 == true) {
-                        if (flag == false && flag2 == true) {
+                    if (!reader2.Read()) hasExpenseRow = false;
+                    if (!reader.Read()) hasComingRow = false;
+                    while (hasExpenseRow == true || hasComingRow == true) {
+                        if (hasExpenseRow == false && hasComingRow == true) {
                             if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                 AllCount_count += Convert.ToInt32(reader["COMING_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(reader["COMING_COUNT"]));
@@ -139,7 +143,7 @@ namespace ShoeStore {
                                 excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader["NAME"]) + "     Код: " + Convert.ToString(reader["CODE"]));
                                 headerrownumber += 1;
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                 AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -154,12 +158,12 @@ namespace ShoeStore {
                                 LastCode = Convert.ToInt32(reader["CODE"]);
                                 LastSize = Convert.ToInt32(reader["SIZE"]);
                             }
-                            if (!reader.Read()) flag2 = false;
+                            if (!reader.Read()) hasComingRow = false;
                         }
-                        if (flag == true && flag2 == false) {
+                        if (hasExpenseRow == true && hasComingRow == false) {
                             if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 AllCount_count -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader2["SIZE"]));
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
@@ -177,7 +181,7 @@ namespace ShoeStore {
                                 excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader2["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader2["NAME"]) + "     Код: " + Convert.ToString(reader2["CODE"]));
                                 headerrownumber += 1;
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 AllCount_count = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -193,14 +197,14 @@ namespace ShoeStore {
                                 LastCode = Convert.ToInt32(reader2["CODE"]);
                                 LastSize = Convert.ToInt32(reader2["SIZE"]);
                             }
-                            if (!reader2.Read()) flag = false;
+                            if (!reader2.Read()) hasExpenseRow = false;
                         }
-                        if (flag == true && flag2 == true) {
+                        if (hasExpenseRow == true && hasComingRow == true) {
                             if (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"]) && Convert.ToInt32(reader["CODE"]) == Convert.ToInt32(reader2["CODE"]) && Convert.ToInt32(reader["SIZE"]) == Convert.ToInt32(reader2["SIZE"])) {
                                 if (Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]) != 0) {
                                     if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                         excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                        count_price = count_price + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         AllCount_count = AllCount_count + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"])));
@@ -211,8 +215,8 @@ namespace ShoeStore {
                                         LastArticul = Convert.ToInt32(reader["ARTICUL"]);
                                         LastCode = Convert.ToInt32(reader["CODE"]);
                                         LastSize = Convert.ToInt32(reader["SIZE"]);
-                                        if (!reader2.Read()) flag = false;
-                                        if (!reader.Read()) flag2 = false;
+                                        if (!reader2.Read()) hasExpenseRow = false;
+                                        if (!reader.Read()) hasComingRow = false;
                                     } else {
                                         k = 65;
                                         excel1.SetMerge("A1:O1", true);
@@ -220,7 +224,7 @@ namespace ShoeStore {
                                         excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader["NAME"]) + "     Код: " + Convert.ToString(reader["CODE"]));
                                         headerrownumber += 1;
                                         excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                        count_price = count_price + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                        objectTotal = objectTotal + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -235,17 +239,17 @@ namespace ShoeStore {
                                         LastArticul = Convert.ToInt32(reader["ARTICUL"]);
                                         LastCode = Convert.ToInt32(reader["CODE"]);
                                         LastSize = Convert.ToInt32(reader["SIZE"]);
-                                        if (!reader2.Read()) flag = false;
-                                        if (!reader.Read()) flag2 = false;
+                                        if (!reader2.Read()) hasExpenseRow = false;
+                                        if (!reader.Read()) hasComingRow = false;
                                     }
                                 } else {
-                                    if (!reader2.Read()) flag = false;
-                                    if (!reader.Read()) flag2 = false;
+                                    if (!reader2.Read()) hasExpenseRow = false;
+                                    if (!reader.Read()) hasComingRow = false;
                                 }
                             } else if ((Convert.ToInt32(reader["ARTICUL"]) < Convert.ToInt32(reader2["ARTICUL"])) || (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"])) && (Convert.ToInt32(reader["CODE"]) < Convert.ToInt32(reader2["CODE"])) || (Convert.ToInt32(reader["ARTICUL"]) == Convert.ToInt32(reader2["ARTICUL"])) && (Convert.ToInt32(reader["CODE"]) == Convert.ToInt32(reader2["CODE"])) && (Convert.ToInt32(reader["SIZE"]) < Convert.ToInt32(reader2["SIZE"]))) {
                                 if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                    objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                     AllCount_count += Convert.ToInt32(reader["COMING_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(reader["COMING_COUNT"]));
@@ -262,7 +266,7 @@ namespace ShoeStore {
                                     excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader["NAME"]) + "     Код: " + Convert.ToString(reader["CODE"]));
                                     headerrownumber += 1;
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price += Convert.ToInt32(reader["COMING_COUNT"]);
+                                    objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                     AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -277,11 +281,11 @@ namespace ShoeStore {
                                     LastCode = Convert.ToInt32(reader["CODE"]);
                                     LastSize = Convert.ToInt32(reader["SIZE"]);
                                 }
-                                if (!reader.Read()) flag2 = false;
+                                if (!reader.Read()) hasComingRow = false;
                             } else {
                                 if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                    objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     AllCount_count -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader2["SIZE"]));
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
@@ -299,7 +303,7 @@ namespace ShoeStore {
                                     excel1.SetValue("A" + Convert.ToString(headerrownumber), "Артикул: " + Convert.ToString(reader2["ARTICUL"]) + "     Наименование: " + Convert.ToString(reader2["NAME"]) + "     Код: " + Convert.ToString(reader2["CODE"]));
                                     headerrownumber += 1;
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
-                                    count_price -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                    objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     AllCount_count = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
@@ -315,7 +319,7 @@ namespace ShoeStore {
                                     LastCode = Convert.ToInt32(reader2["CODE"]);
                                     LastSize = Convert.ToInt32(reader2["SIZE"]);
                                 }
-                                if (!reader2.Read()) flag = false;
+                                if (!reader2.Read()) hasExpenseRow = false;
                             }
                         }
                         count += 1;
@@ -323,8 +327,8 @@ namespace ShoeStore {
                     }
                     excel1.SetFont("A" + Convert.ToString(headerrownumber + 1) + ":B" + Convert.ToString(headerrownumber + 1), new Font("Times New Roman", 10, FontStyle.Italic), true, false);
                     excel1.SetValue("A" + Convert.ToString(headerrownumber + 1), "Всего:");
-                    excel1.SetValue("B" + Convert.ToString(headerrownumber + 1), Convert.ToString(count_price));
-                    AllCount = AllCount + count_price;
+                    excel1.SetValue("B" + Convert.ToString(headerrownumber + 1), Convert.ToString(objectTotal));
+                    AllCount = AllCount + objectTotal;
                     headerrownumber = headerrownumber + 1;
                     headerrownumber = headerrownumber + 1;
                     reader2.Close();
