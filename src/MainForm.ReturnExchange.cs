@@ -251,14 +251,7 @@ namespace ShoeStore
             }
             else
             {
-                RichTextBox report = richTextBox1;
-                string[] header = new string[5];
-                header[0] = "                                                      ПЕРИОД(";
-                header[1] = Sdate.Value.ToString("d");
-                header[2] = " - ";
-                header[3] = Podate.Value.ToString("d");
-                header[4] = ")";
-                report.AppendText(string.Concat(header));
+                richTextBox1.AppendText("                                                      ПЕРИОД(" + Sdate.Value.ToString("d") + " - " + Podate.Value.ToString("d") + ")");
             }
             richTextBox1.AppendText("\n" + textBox1.Text);
             richTextBox1.AppendText("");
@@ -284,48 +277,8 @@ namespace ShoeStore
                     }
                     exchangeCount++;
                     exchangeSum = exchangeSum - Convert.ToDecimal(dataReader["COMINGCOSTSALE"]) + Convert.ToDecimal(dataReader["COSTSALE"]);
-                    RichTextBox report = richTextBox1;
-                    string[] row = new string[19];
-                    row[0] = "\n|";
-                    row[1] = Convert.ToString(exchangeCount).PadLeft(5, ' ');
-                    row[2] = "|";
-                    row[3] = Convert.ToString(dataReader["COMINGCASHMEMO"]).PadLeft(5, ' ');
-                    row[4] = "|";
-                    row[5] = Convert.ToString(dataReader["COMINGARTICUL"]).PadLeft(7, ' ');
-                    row[6] = "|";
-                    row[7] = Convert.ToString(dataReader["COMINGNAME"]).PadLeft(26, ' ');
-                    row[8] = "|";
-                    row[9] = Convert.ToString(dataReader["COMINGCODE"]).PadLeft(5, ' ');
-                    row[10] = "|";
-                    row[11] = Convert.ToString(dataReader["COMINGSIZE"]).PadLeft(6, ' ');
-                    row[12] = "|";
-                    row[13] = Convert.ToString(dataReader["COMINGCOST"]).PadLeft(8, ' ');
-                    row[14] = "|";
-                    row[15] = Convert.ToString(dataReader["COMINGSALE"]).PadLeft(6, ' ');
-                    row[16] = "|";
-                    row[17] = Convert.ToString(dataReader["COMINGCOSTSALE"]).PadLeft(9, ' ');
-                    row[18] = "|";
-                    report.AppendText(string.Concat(row));
-                    RichTextBox reportNew = richTextBox1;
-                    string[] rowNew = new string[17];
-                    rowNew[0] = "\n|   на|";
-                    rowNew[1] = Convert.ToString(dataReader["CASHMEMO"]).PadLeft(5, ' ');
-                    rowNew[2] = "|";
-                    rowNew[3] = Convert.ToString(dataReader["ARTICUL"]).PadLeft(7, ' ');
-                    rowNew[4] = "|";
-                    rowNew[5] = Convert.ToString(dataReader["NAME"]).PadLeft(26, ' ');
-                    rowNew[6] = "|";
-                    rowNew[7] = Convert.ToString(dataReader["CODE"]).PadLeft(5, ' ');
-                    rowNew[8] = "|";
-                    rowNew[9] = Convert.ToString(dataReader["SIZE"]).PadLeft(6, ' ');
-                    rowNew[10] = "|";
-                    rowNew[11] = Convert.ToString(dataReader["COST"]).PadLeft(8, ' ');
-                    rowNew[12] = "|";
-                    rowNew[13] = Convert.ToString(dataReader["SALE"]).PadLeft(6, ' ');
-                    rowNew[14] = "|";
-                    rowNew[15] = Convert.ToString(dataReader["COSTSALE"]).PadLeft(9, ' ');
-                    rowNew[16] = "|";
-                    reportNew.AppendText(string.Concat(rowNew));
+                    richTextBox1.AppendText("\n|" + Convert.ToString(exchangeCount).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["COMINGCASHMEMO"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["COMINGARTICUL"]).PadLeft(7, ' ') + "|" + Convert.ToString(dataReader["COMINGNAME"]).PadLeft(26, ' ') + "|" + Convert.ToString(dataReader["COMINGCODE"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["COMINGSIZE"]).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COMINGCOST"]).PadLeft(8, ' ') + "|" + Convert.ToString(dataReader["COMINGSALE"]).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COMINGCOSTSALE"]).PadLeft(9, ' ') + "|");
+                    richTextBox1.AppendText("\n|   на|" + Convert.ToString(dataReader["CASHMEMO"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["ARTICUL"]).PadLeft(7, ' ') + "|" + Convert.ToString(dataReader["NAME"]).PadLeft(26, ' ') + "|" + Convert.ToString(dataReader["CODE"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["SIZE"]).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COST"]).PadLeft(8, ' ') + "|" + Convert.ToString(dataReader["SALE"]).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COSTSALE"]).PadLeft(9, ' ') + "|");
                 }
                 dataReader.Close();
                 if (exchangeCount > 0)
@@ -350,30 +303,7 @@ namespace ShoeStore
                     returnCount++;
                     returnSum -= Convert.ToDecimal(dataReader["COSTSALE"]);
 
-                    RichTextBox report = richTextBox1;
-                    string[] row = new string[21];
-                    row[0] = "\n|";
-                    row[1] = Convert.ToString(returnCount).PadLeft(5, ' ');
-                    row[2] = "|";
-                    row[3] = Convert.ToString(dataReader["CASHMEMO"]).PadLeft(5, ' ');
-                    row[4] = "|";
-                    row[5] = Convert.ToString(dataReader["ARTICUL"]).PadLeft(7, ' ');
-                    row[6] = "|";
-                    row[7] = Convert.ToString(dataReader["NAME"]).PadLeft(26, ' ');
-                    row[8] = "|";
-                    row[9] = Convert.ToString(dataReader["CODE"]).PadLeft(5, ' ');
-                    row[10] = "|";
-                    row[11] = Convert.ToString(dataReader["SIZE"]).PadLeft(6, ' ');
-                    row[12] = "|";
-                    row[13] = Convert.ToString(dataReader["COST"]).PadLeft(8, ' ');
-                    row[14] = "|";
-                    row[15] = (Convert.ToString(dataReader["SALE"]) + (Convert.ToString(dataReader["CLIENT"]) == "" ? "%" : "")).PadLeft(6, ' ');
-                    row[16] = "|";
-                    row[17] = Convert.ToString(dataReader["COSTSALE"]).PadLeft(9, ' ');
-                    row[18] = "|";
-                    row[19] = Convert.ToDateTime(dataReader["DATE_DP"]).ToString("dd.MM.yyyy");
-                    row[20] = "|";
-                    report.AppendText(string.Concat(row));
+                    richTextBox1.AppendText("\n|" + Convert.ToString(returnCount).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["CASHMEMO"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["ARTICUL"]).PadLeft(7, ' ') + "|" + Convert.ToString(dataReader["NAME"]).PadLeft(26, ' ') + "|" + Convert.ToString(dataReader["CODE"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["SIZE"]).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COST"]).PadLeft(8, ' ') + "|" + (Convert.ToString(dataReader["SALE"]) + (Convert.ToString(dataReader["CLIENT"]) == "" ? "%" : "")).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COSTSALE"]).PadLeft(9, ' ') + "|" + Convert.ToDateTime(dataReader["DATE_DP"]).ToString("dd.MM.yyyy") + "|");
                 }
                 dataReader.Close();
                 if (returnCount > 0)
@@ -398,28 +328,7 @@ namespace ShoeStore
                     expenseCount++;
                     expenseSum += Convert.ToDecimal(dataReader["COSTSALE"]);
 
-                    RichTextBox report = richTextBox1;
-                    string[] row = new string[19];
-                    row[0] = "\n|";
-                    row[1] = Convert.ToString(expenseCount).PadLeft(5, ' ');
-                    row[2] = "|";
-                    row[3] = Convert.ToString(dataReader["CASHMEMO"]).PadLeft(5, ' ');
-                    row[4] = "|";
-                    row[5] = Convert.ToString(dataReader["ARTICUL"]).PadLeft(7, ' ');
-                    row[6] = "|";
-                    row[7] = Convert.ToString(dataReader["NAME"]).PadLeft(26, ' ');
-                    row[8] = "|";
-                    row[9] = Convert.ToString(dataReader["CODE"]).PadLeft(5, ' ');
-                    row[10] = "|";
-                    row[11] = Convert.ToString(dataReader["SIZE"]).PadLeft(6, ' ');
-                    row[12] = "|";
-                    row[13] = Convert.ToString(dataReader["COST"]).PadLeft(8, ' ');
-                    row[14] = "|";
-                    row[15] = (Convert.ToString(dataReader["SALE"]) + (Convert.ToString(dataReader["CLIENT"]) == "" ? "%" : "")).PadLeft(6, ' ');
-                    row[16] = "|";
-                    row[17] = Convert.ToString(dataReader["COSTSALE"]).PadLeft(9, ' ');
-                    row[18] = "|";
-                    report.AppendText(string.Concat(row));
+                    richTextBox1.AppendText("\n|" + Convert.ToString(expenseCount).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["CASHMEMO"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["ARTICUL"]).PadLeft(7, ' ') + "|" + Convert.ToString(dataReader["NAME"]).PadLeft(26, ' ') + "|" + Convert.ToString(dataReader["CODE"]).PadLeft(5, ' ') + "|" + Convert.ToString(dataReader["SIZE"]).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COST"]).PadLeft(8, ' ') + "|" + (Convert.ToString(dataReader["SALE"]) + (Convert.ToString(dataReader["CLIENT"]) == "" ? "%" : "")).PadLeft(6, ' ') + "|" + Convert.ToString(dataReader["COSTSALE"]).PadLeft(9, ' ') + "|");
                 }
                 dataReader.Close();
                 if (expenseCount > 0)
