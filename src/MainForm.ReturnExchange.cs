@@ -70,10 +70,10 @@ namespace ShoeStore
                     lbreturnsale.Text = "Скидка (%):";
                     tabControle.SelectedTab = PageKassa;
                 }
-                catch (SQLiteException eee)
+                catch (SQLiteException ex)
                 {
                     MessageBox.Show("Ошибка записи возврата");
-                    MessageBox.Show(eee.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -100,12 +100,22 @@ namespace ShoeStore
 
         private void exchangesale_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if ((exchangecost.Text != "") & (exchangesale.Text != "")) { double exchangecost_new = Convert.ToDouble(exchangecost.Text); double exchangesale_new = Convert.ToDouble(exchangesale.Text); exchangeallcost.Text = Convert.ToString((Math.Ceiling(exchangecost_new - (exchangecost_new * exchangesale_new / 100)))); }
+            if ((exchangecost.Text != "") & (exchangesale.Text != ""))
+            {
+                double cost = Convert.ToDouble(exchangecost.Text);
+                double sale = Convert.ToDouble(exchangesale.Text);
+                exchangeallcost.Text = Convert.ToString(Math.Ceiling(cost - (cost * sale / 100)));
+            }
         }
 
         private void exchangesale1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if ((exchangecost1.Text != "") & (exchangesale1.Text != "")) { double exchangecost1_new = Convert.ToDouble(exchangecost1.Text); double exchangesale1_new = Convert.ToDouble(exchangesale1.Text); exchangeallcost1.Text = Convert.ToString((Math.Ceiling(exchangecost1_new - (exchangecost1_new * exchangesale1_new / 100)))); }
+            if ((exchangecost1.Text != "") & (exchangesale1.Text != ""))
+            {
+                double cost = Convert.ToDouble(exchangecost1.Text);
+                double sale = Convert.ToDouble(exchangesale1.Text);
+                exchangeallcost1.Text = Convert.ToString(Math.Ceiling(cost - (cost * sale / 100)));
+            }
         }
 
         private void button_exchange_Click(object sender, EventArgs e)
@@ -170,7 +180,7 @@ namespace ShoeStore
                 exchangeart1.Text = "";
                 tabControle.SelectedTab = PageKassa;
                 aejw.cIni cIni = new aejw.cIni(AppDomain.CurrentDomain.BaseDirectory + "settings.ini");
-                cIni.WriteValue("Settings", "check", Convert.ToString(exchangecheck1.Text));
+                cIni.WriteValue("Settings", "check", exchangecheck1.Text);
                 exchangecheck1.Text = Convert.ToString(Convert.ToInt32(exchangecheck1.Text) + 1);
             }
             else
@@ -242,9 +252,9 @@ namespace ShoeStore
         private void button8_Click(object sender, EventArgs e)
         {
             richTextBox1.Text = "";
-            Decimal expenseSum = new Decimal(0);
-            Decimal exchangeSum = new Decimal(0);
-            Decimal returnSum = new Decimal(0);
+            decimal expenseSum = 0;
+            decimal exchangeSum = 0;
+            decimal returnSum = 0;
             if (Sdate.Value.Date == Podate.Value.Date)
             {
                 richTextBox1.AppendText("                                                      ДАТА(" + Sdate.Value.ToString("d") + ")");
@@ -355,8 +365,7 @@ namespace ShoeStore
             fp = false;
             printcheck = false;
             this.printDialog1.Document = ThePrintDocument;
-            string stringToPrint = richTextBox1.Text;
-            myReader = new StringReader(stringToPrint);
+            myReader = new StringReader(richTextBox1.Text);
             if (this.printDialog1.ShowDialog() == DialogResult.OK)
             {
                 ThePrintDocument.Print();
