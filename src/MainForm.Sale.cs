@@ -31,7 +31,7 @@ namespace ShoeStore
 
             if (listViewObjects.SelectedItems.Count > 0)
             {
-                int temp = listViewObjects.SelectedIndices[0];
+                int selected = listViewObjects.SelectedIndices[0];
                 DialogResult result = MessageBox.Show("Удалить объект " + listViewObjects.Items[listViewObjects.SelectedIndices[0]].SubItems[1].Text + "?", "Внимание", MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
@@ -54,10 +54,10 @@ namespace ShoeStore
                     {
                         listViewObjects.Focus();
 
-                        if (temp == 0)
-                            listViewObjects.Items[Math.Min(temp + 1, listViewObjects.Items.Count - 1)].Selected = true;
+                        if (selected == 0)
+                            listViewObjects.Items[Math.Min(selected + 1, listViewObjects.Items.Count - 1)].Selected = true;
                         else
-                            listViewObjects.Items[temp - 1].Selected = true;
+                            listViewObjects.Items[selected - 1].Selected = true;
                     }
                 }
             }
@@ -347,7 +347,7 @@ namespace ShoeStore
                             cmd.Parameters.AddWithValue("COUNTER_CARD", Convert.ToString(COUNTER_CARD));
                             cmd.Parameters.AddWithValue("ID_OBJECTS", KodObjects.Value);
                             cmd.Parameters.AddWithValue("COUNTER", Convert.ToString(COUNTER) + "|" + Convert.ToString(KodObjects.Value) + "|" + Convert.ToString(KodObjects.Value));
-                            cmd.Parameters.AddWithValue("COUNT_BAL", Convert.ToDouble(-Convert.ToDouble(listViewPays.Items[i].SubItems[7].Text)));
+                            cmd.Parameters.AddWithValue("COUNT_BAL", -Convert.ToDouble(listViewPays.Items[i].SubItems[7].Text));
                             cmd.Parameters.AddWithValue("ID_USERS", ActivUser);
                             cmd.Parameters.AddWithValue("DATE", DateTimeSQLite(DateTime.Now));
                             cmd.ExecuteNonQuery();
@@ -379,13 +379,12 @@ namespace ShoeStore
         double get_sale(double summa)
         {
 
-            double Nsale = 0;
             SQLiteConnection conn = new SQLiteConnection(connectionString);
             conn.Open();
             SQLiteCommand cmd = conn.CreateCommand();
             cmd.CommandText = "SELECT s.SALE from sale s where s.BSUM<= @SUMMA and @SUMMA < s.ESUM LIMIT 1;";
             cmd.Parameters.AddWithValue("SUMMA", summa);
-            Nsale = Convert.ToDouble(cmd.ExecuteScalar());
+            double Nsale = Convert.ToDouble(cmd.ExecuteScalar());
             conn.Close();
             return Nsale;
         }
@@ -452,7 +451,7 @@ namespace ShoeStore
             paysart.Text = "";
             lbBonusCount.Text = "0";
             cIni ini = new cIni(AppDomain.CurrentDomain.BaseDirectory + @"settings.ini");
-            ini.WriteValue("Settings", "check", Convert.ToString(payscheck.Text));
+            ini.WriteValue("Settings", "check", payscheck.Text);
             payscheck.Text = Convert.ToString(Convert.ToInt32(payscheck.Text) + 1);
             CalcBonus();
             return true;
@@ -493,8 +492,8 @@ namespace ShoeStore
             if (payscadr.Text != "" & lbpayssale.Text == "Скидка баллов" & paysallcost.Text != "")
             {
                 double summa = Convert.ToDouble(paysallcost.Text);
-                double bonus = Math.Ceiling(summa * get_sale(sum_pays()) / 100);
-                lbBonusCount.Text = Convert.ToString(bonus);
+                double accrued = Math.Ceiling(summa * get_sale(sum_pays()) / 100);
+                lbBonusCount.Text = Convert.ToString(accrued);
 
             }
         }
