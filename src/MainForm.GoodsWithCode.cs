@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using System.Data.SQLite;
 using System.IO;
 using System.Drawing.Printing;
@@ -127,8 +126,7 @@ namespace ShoeStore
                 printcheck = false;
 
                 printDialog1.Document = ThePrintDocument;
-                string stringToPrint = richTextBox2.Text;
-                myReader = new StringReader(stringToPrint);
+                myReader = new StringReader(richTextBox2.Text);
                 if (printDialog1.ShowDialog() == DialogResult.OK)
                 {
                     ThePrintDocument.Print();
@@ -299,8 +297,7 @@ namespace ShoeStore
                     SQLiteConnection myconnect = new SQLiteConnection(connectionString);
                     try
                     {
-                        string view = "SELECT * FROM PROD_DET WHERE ID=@ID";
-                        SQLiteCommand command = new SQLiteCommand(view, myconnect);
+                        SQLiteCommand command = new SQLiteCommand("SELECT * FROM PROD_DET WHERE ID=@ID", myconnect);
                         command.Parameters.AddWithValue("ID", ufedit.TovarID);
                         myconnect.Open();
                         IDataReader reader = command.ExecuteReader();
@@ -323,8 +320,7 @@ namespace ShoeStore
         {
             System.IO.MemoryStream ms = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length);
             ms.Write(imageBytes, 0, imageBytes.Length);
-            Image img = new System.Drawing.Bitmap(ms);
-            return img;
+            return new Bitmap(ms);
         }
 
         private void DeleteTovarKod_Click(System.Object sender, System.EventArgs e)
