@@ -214,7 +214,8 @@ namespace ShoeStore
 		
 		void changeCard() {
 			
-		   	payssale.Enabled = true; payscost.Enabled = true; 
+			payssale.Enabled = true;
+			payscost.Enabled = true;
 			if (payscadr.Text != "")
 			{ 	
 				lbpayssale.Text="Скидка баллов";
@@ -245,17 +246,16 @@ namespace ShoeStore
         {
     		try
             {
-			    bool flag;
                 SQLiteConnection conn = new SQLiteConnection(connectionString);
                 conn.Open();
                 SQLiteCommand cmd2 = conn.CreateCommand();
                 cmd2.CommandText = "select * from clients where ID = @ID;";
                 cmd2.Parameters.AddWithValue("ID", NCard);
                 IDataReader dataRead = cmd2.ExecuteReader();
-				if (dataRead.Read()) { flag = true; } else { flag = false; }
+				bool found = dataRead.Read();
                 dataRead.Close();
                 conn.Close();
-                return flag;
+                return found;
     		}
 			catch (SQLiteException) {
 				     MessageBox.Show("Ошибка подключения к базе данных");
@@ -266,7 +266,7 @@ namespace ShoeStore
         {
             try
             {
-                double flag = 0.0;
+                double bonusSum = 0.0;
                 SQLiteConnection conn = new SQLiteConnection(connectionString);
                 conn.Open();
                 SQLiteCommand cmd2 = conn.CreateCommand();
@@ -275,11 +275,11 @@ namespace ShoeStore
                 IDataReader dataRead = cmd2.ExecuteReader();
                 if (dataRead.Read())
                 {
-                    flag = Convert.ToDouble(dataRead["SUMA"]);
+                    bonusSum = Convert.ToDouble(dataRead["SUMA"]);
                 }
                 dataRead.Close();
                 conn.Close();
-                return flag;
+                return bonusSum;
             }
             catch (SQLiteException)
             {
