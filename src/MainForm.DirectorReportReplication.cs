@@ -120,7 +120,6 @@ namespace ShoeStore
 
                     int n_col_letter = 74;//для подстановки столбцов становится букво J,  каждая следующая строчка значения из таблицы должны начинатся с этого символа
                     string n_col_letter_upcher = "";// каждая следующая строчка значения из таблицы должны начинатся с этого символа и увеличивать эти значения
-                    string n_timing_col_letter = "";
 
                     int n_size = 0;
                     int col_size = 1;
@@ -140,7 +139,6 @@ namespace ShoeStore
                             //важно первые от которых будут отталкиватся
                             n_col_letter = 74;//колонка
                             n_col_letter_upcher = "";
-                            n_timing_col_letter = "";
 
                             n_size = 0;
                             col_size = 1;
@@ -225,7 +223,7 @@ namespace ShoeStore
                                     excel.SetValue(n_col_letter_upcher + Convert.ToChar(n_col_letter) + (n + col_size + 1).ToString(), Convert.ToString(SUM_EXCEL));
                                 }
 
-                                excel.SetBorderStyle("J" + n.ToString()+":"+ n_col_letter_upcher + Convert.ToChar(n_col_letter) + (n + col_size +1 ).ToString(), 1, 2);
+                                excel.SetBorderStyle("J" + n.ToString()+":"+ n_col_letter_upcher + Convert.ToChar(n_col_letter) + (n + col_size +1 ).ToString(), 1, MSO.Excel.Excel.XlBorderWeight.xlThin);
 
                                 reader2.Close();
                             }//если не объединить чуть ниже норам +2 была бы записана в обычном выводе в ячейке если бы n_col_letter < 75, но тогда бы нельзя было бы сделать групировку снизу чтобы высота увечится , но эта уже будет в ином столбце
@@ -257,8 +255,7 @@ namespace ShoeStore
                             //выравнивание изображения
                             if (!(DBNull.Value == reader["IMG"]))
                             {
-                                byte[] cropped = (byte[])reader[4];//поставляем картинку
-                                Image img = ByteToImage(cropped);
+                                Image img = ByteToImage((byte[])reader[4]); //поставляем картинку
                                 img.Save(AppDomain.CurrentDomain.BaseDirectory + "temp.png");
                                 excel.AddPicture("D" + (n + 2).ToString(), AppDomain.CurrentDomain.BaseDirectory + "temp.png",0,Convert.ToInt32(Math.Truncate((n / (n_row_endexcel +2))*(height-0.5)-(cbAllBossDetail.Checked ? 0 : 124.5)+17)));
                             }
@@ -267,7 +264,7 @@ namespace ShoeStore
                         }
                     }
 
-                    excel.SetBorderStyle("A1:"+ Convert.ToChar(73) + Convert.ToString(n - 1), 1, 2);
+                    excel.SetBorderStyle("A1:"+ Convert.ToChar(73) + Convert.ToString(n - 1), 1, MSO.Excel.Excel.XlBorderWeight.xlThin);
                     excel.SetHorisontalAlignment("B1:" + Convert.ToChar(73) + Convert.ToString(n - 1), 3);
                     //final
                     
@@ -284,8 +281,8 @@ namespace ShoeStore
         }
         private void button34_Click_1(object sender, EventArgs e)
         {
-            int Type_row = Convert.ToUInt16(((Button)sender).Tag.ToString());
-            string uril_db = "";
+            int direction = Convert.ToUInt16(((Button)sender).Tag.ToString());
+            string dbFile = "";
 
             labelState.Text = "";
             labelextend.Text = "";
@@ -298,10 +295,10 @@ namespace ShoeStore
             openFileDialog1.FileName = "shoestore.sqlite3";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                uril_db = openFileDialog1.FileName;
+                dbFile = openFileDialog1.FileName;
             }
             
-            if (uril_db != "")
+            if (dbFile != "")
             {
                 string connectionString2 = "Data Source=" + openFileDialog1.FileName + ";Version=3;";
                 //backup
@@ -309,7 +306,7 @@ namespace ShoeStore
                 SQLiteConnection sql_con1;
                 SQLiteCommand backup_cmd;
                 SQLiteCommand sql_cmd;
-                if (Type_row == 1)
+                if (direction == 1)
                 {
                     sql_con = new SQLiteConnection(connectionString);
                     sql_con1 = new SQLiteConnection(connectionString2);
@@ -330,8 +327,8 @@ namespace ShoeStore
                 backup_cmd.ExecuteNonQuery();
                 int iter = 100;
                 int offset = 0;
-                Boolean true_false = true;
-                while (true_false)
+                bool moreRows = true;
+                while (moreRows)
                 {
                     int count_rows = 0;
                     sql_cmd = sql_con.CreateCommand();
@@ -410,7 +407,7 @@ namespace ShoeStore
                     }
                     reader.Close();
                     //если максимум строк меньше итераций значит заканчиваем цикл
-                    if (count_rows < iter) { true_false = false; }
+                    if (count_rows < iter) { moreRows = false; }
                     offset += iter;
                 }
                 //ЗАКРЫЛИ ДВа ПОДКЛЮЧЕНИЯ                   
@@ -513,9 +510,9 @@ namespace ShoeStore
                 }
                 else
                 {
-                    double val1 = Convert.ToDouble(payscost.Text);
-                    Double val2 = Convert.ToDouble(payssale.Text);
-                    paysallcost.Text = Convert.ToString(Math.Ceiling(val1 - (val1 * val2) / 100));
+                    double cost = Convert.ToDouble(payscost.Text);
+                    double sale = Convert.ToDouble(payssale.Text);
+                    paysallcost.Text = Convert.ToString(Math.Ceiling(cost - (cost * sale) / 100));
                 }
             }
         }
