@@ -7,7 +7,7 @@ namespace ShoeStore
 {
     public partial class MainForm : Form
     {
-        // --- Действия управления данными (простые обработчики) ---
+        // Действия управления данными
         private void button15_Click(object sender, EventArgs e)
         {
             DialogResult dialogResult = MessageBox.Show("Очистить справочник товаров ?", "Внимание", MessageBoxButtons.YesNo);
@@ -123,13 +123,27 @@ namespace ShoeStore
             }
         }
 
-        // --- Операции магазинов ---
+        // Операции магазинов
         private void D18_Click(object sender, EventArgs e)
         {
             this.Text = "Управление магазином - Операции магазинов";
             BoxObjectsMag.Items.Clear();
-            Magchek.Clear(); Magart.Clear(); Magkod.Clear(); Magname.Clear(); Magsize.Clear(); Magcost.Clear(); Magsale.Text = "0"; Magallcost.Clear();
-            Magchek1.Clear(); Magart1.Clear(); Magkod1.Clear(); Magname1.Clear(); Magsize1.Clear(); Magcost1.Clear(); Magsale1.Text = "0"; Magallcost1.Clear();
+            Magchek.Clear();
+            Magart.Clear();
+            Magkod.Clear();
+            Magname.Clear();
+            Magsize.Clear();
+            Magcost.Clear();
+            Magsale.Text = "0";
+            Magallcost.Clear();
+            Magchek1.Clear();
+            Magart1.Clear();
+            Magkod1.Clear();
+            Magname1.Clear();
+            Magsize1.Clear();
+            Magcost1.Clear();
+            Magsale1.Text = "0";
+            Magallcost1.Clear();
             Magdate.Value = DateTime.Now;
             dateObjects.Value = DateTime.Now;
             ObjectsIDList = new List<int>();
@@ -168,21 +182,65 @@ namespace ShoeStore
         {
             if (TypeMag.Text == "Обмен")
             {
-                label80.Visible = true; label62.Visible = true; label79.Visible = true; label78.Visible = true; label77.Visible = true; label76.Visible = true; label75.Visible = true; label74.Visible = true; label69.Visible = true;
-                Magchek1.Visible = true; Magart1.Visible = true; Magkod1.Visible = true; Magname1.Visible = true; Magsize1.Visible = true; Magcost1.Visible = true; Magsale1.Visible = true; Magallcost1.Visible = true; Magdate.Visible = true;
+                label80.Visible = true;
+                label62.Visible = true;
+                label79.Visible = true;
+                label78.Visible = true;
+                label77.Visible = true;
+                label76.Visible = true;
+                label75.Visible = true;
+                label74.Visible = true;
+                label69.Visible = true;
+                Magchek1.Visible = true;
+                Magart1.Visible = true;
+                Magkod1.Visible = true;
+                Magname1.Visible = true;
+                Magsize1.Visible = true;
+                Magcost1.Visible = true;
+                Magsale1.Visible = true;
+                Magallcost1.Visible = true;
+                Magdate.Visible = true;
             }
             else
             {
-                label62.Visible = false; label79.Visible = false; label78.Visible = false; label77.Visible = false; label76.Visible = false; label75.Visible = false; label74.Visible = false; label69.Visible = false;
-                Magchek1.Visible = false; Magart1.Visible = false; Magkod1.Visible = false; Magname1.Visible = false; Magsize1.Visible = false; Magcost1.Visible = false; Magsale1.Visible = false; Magallcost1.Visible = false;
+                label62.Visible = false;
+                label79.Visible = false;
+                label78.Visible = false;
+                label77.Visible = false;
+                label76.Visible = false;
+                label75.Visible = false;
+                label74.Visible = false;
+                label69.Visible = false;
+                Magchek1.Visible = false;
+                Magart1.Visible = false;
+                Magkod1.Visible = false;
+                Magname1.Visible = false;
+                Magsize1.Visible = false;
+                Magcost1.Visible = false;
+                Magsale1.Visible = false;
+                Magallcost1.Visible = false;
                 if (TypeMag.Text == "Продажа") { Magdate.Visible = false; label80.Visible = false; } else { Magdate.Visible = true; label80.Visible = true; }
             }
         }
 
         private void button19_Click(object sender, EventArgs e)
         {
-            Magchek.Clear(); Magart.Clear(); Magkod.Clear(); Magname.Clear(); Magsize.Clear(); Magcost.Clear(); Magsale.Text = "0"; Magallcost.Clear();
-            Magchek1.Clear(); Magart1.Clear(); Magkod1.Clear(); Magname1.Clear(); Magsize1.Clear(); Magcost1.Clear(); Magsale1.Text = "0"; Magallcost1.Clear();
+            Magchek.Clear();
+            Magart.Clear();
+            Magkod.Clear();
+            Magname.Clear();
+            Magsize.Clear();
+            Magcost.Clear();
+            Magsale.Text = "0";
+            Magallcost.Clear();
+            Magchek1.Clear();
+            Magart1.Clear();
+            Magkod1.Clear();
+            Magname1.Clear();
+            Magsize1.Clear();
+            Magcost1.Clear();
+            Magsale1.Text = "0";
+            Magallcost1.Clear();
             Magdate.Value = DateTime.Now;
             if (TypeMag.Items.Count > 0) TypeMag.SelectedIndex = 0;
         }
@@ -442,7 +500,14 @@ namespace ShoeStore
                     }
                     else
                     {
-                        returnart.Clear(); returnname.Clear(); returnkod.Clear(); returnsize.Clear(); returncost.Clear(); returnsale.Text = "0"; returnallcost.Clear(); returncard.Clear();
+                        returnart.Clear();
+                        returnname.Clear();
+                        returnkod.Clear();
+                        returnsize.Clear();
+                        returncost.Clear();
+                        returnsale.Text = "0";
+                        returnallcost.Clear();
+                        returncard.Clear();
                     }
                     reader.Close();
                     connection.Close();
