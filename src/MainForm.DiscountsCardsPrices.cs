@@ -4,7 +4,7 @@ namespace ShoeStore
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	public partial class MainForm : global::System.Windows.Forms.Form
+	public partial class MainForm : Form
 	{
 		public void SaleSelect()
 		{
@@ -172,7 +172,7 @@ namespace ShoeStore
 				myConnection.Close();
 
 				excel.SetFont("A1:C1", new Font("Times New Roman", 12, FontStyle.Italic), true, false);
-				excel.SetBorderStyle("A1:C" + System.Convert.ToString(n - 1), 1, 2);
+				excel.SetBorderStyle("A1:C" + System.Convert.ToString(n - 1), 1, MSO.Excel.Excel.XlBorderWeight.xlThin);
 				excel.SetFont("A2:C" + System.Convert.ToString(n - 1), new Font("Times New Roman", 12), false, false);
 				excel.Visible = true;
 			}
@@ -218,37 +218,37 @@ namespace ShoeStore
 			System.Data.SQLite.SQLiteConnection myConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 			myConnection.Open();
 			System.Data.SQLite.SQLiteCommand myCommand = myConnection.CreateCommand();
-			string vString1 = "";
-			string vString2 = "";
+			string comingFilter = "";
+			string expenseFilter = "";
 			if (checkBox1.Checked)
 			{
-				vString1 = " AND COMING.DATE >= @DATES AND COMING.DATE <= @DATEPO ";
-				vString2 = " AND EXPENSE.DATE >= @DATES AND EXPENSE.DATE <= @DATEPO ";
+				comingFilter = " AND COMING.DATE >= @DATES AND COMING.DATE <= @DATEPO ";
+				expenseFilter = " AND EXPENSE.DATE >= @DATES AND EXPENSE.DATE <= @DATEPO ";
 
 
 			}
 			if (BoxObject2.Text != "Все")
 			{
-				vString1 = vString1 + " AND COMING.ID_OBJECTS=@ID_OBJECTS";
-				vString2 = vString2 + " AND EXPENSE.ID_OBJECTS=@ID_OBJECTS";
+				comingFilter = comingFilter + " AND COMING.ID_OBJECTS=@ID_OBJECTS";
+				expenseFilter = expenseFilter + " AND EXPENSE.ID_OBJECTS=@ID_OBJECTS";
 				myCommand.Parameters.AddWithValue("ID_OBJECTS", this.ObjectsIDList[BoxObject2.SelectedIndex]);
 			}
 
 			if (TailArt2.Text != "")
 			{
-				vString1 = vString1 + " AND COMING.ARTICUL=@ARTICUL";
-				vString2 = vString2 + " AND EXPENSE.ARTICUL=@ARTICUL";
+				comingFilter = comingFilter + " AND COMING.ARTICUL=@ARTICUL";
+				expenseFilter = expenseFilter + " AND EXPENSE.ARTICUL=@ARTICUL";
 				myCommand.Parameters.AddWithValue("ARTICUL", TailArt2.Text);
 			}
 			if (TailKod2.Text != "")
 			{
-				vString1 = vString1 + " AND COMING.CODE=@CODE";
-				vString2 = vString2 + " AND EXPENSE.CODE=@CODE";
+				comingFilter = comingFilter + " AND COMING.CODE=@CODE";
+				expenseFilter = expenseFilter + " AND EXPENSE.CODE=@CODE";
 				myCommand.Parameters.AddWithValue("CODE", TailKod2.Text);
 			}
 
 
-			myCommand.CommandText = " select COALESCE(sum(case when (TB=1 AND TYPE in (4)) OR (TB=2 AND TYPE in (4)) then uni.COUNT end),0) as p1, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (5)) then uni.COUNT end),0) as p2, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (2,3)) OR (TB=2 AND TYPE in (2)) then uni.COUNT end),0) as p3, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (1)) OR (TB=2 AND TYPE in (1,3)) then uni.COUNT end),0) as p4, " + "    COALESCE(sum(case when (TB=2 AND TYPE in (5)) then uni.COUNT end),0) as p5, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (6)) OR (TB=2 AND TYPE in (6)) then uni.COUNT end),0) as p6, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (1,6)) OR (TB=2 AND TYPE in (1,3,5,6)) then uni.COUNT end),0)*100/COALESCE(sum(case when (TB=1 AND TYPE in (2,3,4,5)) OR (TB=2 AND TYPE in (4,2)) then uni.COUNT end),1) as p7, " + "    uni.ARTICUL, uni.CODE,uni.NAME " + "    from ( " + "    SELECT 1 as TB, COMING.DATE,OBJECTS.NAME AS OBJECTS_NAME,COMING.TYPE,COMING.ARTICUL,COMING.NAME,COMING.CODE,COMING.COUNT FROM COMING,OBJECTS WHERE COMING.ID_OBJECTS=OBJECTS.ID " + vString1 + " UNION all " + "    SELECT 2 as TB,EXPENSE.DATE,OBJECTS.NAME AS OBJECTS_NAME,EXPENSE.TYPE,EXPENSE.ARTICUL,EXPENSE.NAME,EXPENSE.CODE,EXPENSE.COUNT FROM EXPENSE,OBJECTS WHERE EXPENSE.ID_OBJECTS=OBJECTS.ID " + vString2 + " " + "      ) uni " + "    GROUP BY uni.ARTICUL, uni.CODE,uni.NAME ";
+			myCommand.CommandText = " select COALESCE(sum(case when (TB=1 AND TYPE in (4)) OR (TB=2 AND TYPE in (4)) then uni.COUNT end),0) as p1, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (5)) then uni.COUNT end),0) as p2, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (2,3)) OR (TB=2 AND TYPE in (2)) then uni.COUNT end),0) as p3, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (1)) OR (TB=2 AND TYPE in (1,3)) then uni.COUNT end),0) as p4, " + "    COALESCE(sum(case when (TB=2 AND TYPE in (5)) then uni.COUNT end),0) as p5, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (6)) OR (TB=2 AND TYPE in (6)) then uni.COUNT end),0) as p6, " + "    COALESCE(sum(case when (TB=1 AND TYPE in (1,6)) OR (TB=2 AND TYPE in (1,3,5,6)) then uni.COUNT end),0)*100/COALESCE(sum(case when (TB=1 AND TYPE in (2,3,4,5)) OR (TB=2 AND TYPE in (4,2)) then uni.COUNT end),1) as p7, " + "    uni.ARTICUL, uni.CODE,uni.NAME " + "    from ( " + "    SELECT 1 as TB, COMING.DATE,OBJECTS.NAME AS OBJECTS_NAME,COMING.TYPE,COMING.ARTICUL,COMING.NAME,COMING.CODE,COMING.COUNT FROM COMING,OBJECTS WHERE COMING.ID_OBJECTS=OBJECTS.ID " + comingFilter + " UNION all " + "    SELECT 2 as TB,EXPENSE.DATE,OBJECTS.NAME AS OBJECTS_NAME,EXPENSE.TYPE,EXPENSE.ARTICUL,EXPENSE.NAME,EXPENSE.CODE,EXPENSE.COUNT FROM EXPENSE,OBJECTS WHERE EXPENSE.ID_OBJECTS=OBJECTS.ID " + expenseFilter + " " + "      ) uni " + "    GROUP BY uni.ARTICUL, uni.CODE,uni.NAME ";
 			if (checkBox1.Checked)
 			{
 				myCommand.Parameters.AddWithValue("DATES", DateTimeSQLiteStart(this.Sdate2.Value));
@@ -287,7 +287,7 @@ namespace ShoeStore
 			myReader.Close();
 			myConnection.Close();
 			excel.SetFont("A1:J1", new Font("Times New Roman", 12, FontStyle.Italic), true, false);
-			excel.SetBorderStyle("A1:J" + System.Convert.ToString(n - 1), 1, 2);
+			excel.SetBorderStyle("A1:J" + System.Convert.ToString(n - 1), 1, MSO.Excel.Excel.XlBorderWeight.xlThin);
 			excel.SetFont("A2:J" + System.Convert.ToString(n - 1), new Font("Times New Roman", 12), false, false);
 			excel.Visible = true;
 		}
@@ -452,8 +452,8 @@ namespace ShoeStore
 
 		private void button34_Click(System.Object sender, System.EventArgs e)
 		{
-			var vButton = System.Convert.ToUInt16(((System.Windows.Forms.Button)sender).Tag.ToString());
-			var vString = "";
+			var direction = System.Convert.ToUInt16(((System.Windows.Forms.Button)sender).Tag.ToString());
+			var fileName = "";
 			this.labelState.Text = "";
 			this.labelextend.Text = "";
 			this.labelComing.Text = "";
@@ -466,16 +466,16 @@ namespace ShoeStore
 
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				vString = openFileDialog1.FileName;
+				fileName = openFileDialog1.FileName;
 			}
-			if (vString != "")
+			if (fileName != "")
 			{
 				try
 				{
 					var vconString = "Data Source="+openFileDialog1.FileName+";Version=3;";
 					System.Data.SQLite.SQLiteConnection myConnection;
 					System.Data.SQLite.SQLiteConnection myConnection2;
-					if (vButton == 1)
+					if (direction == 1)
 					{
 						myConnection2 = new System.Data.SQLite.SQLiteConnection(connectionString);
 						myConnection = new System.Data.SQLite.SQLiteConnection(vconString);
@@ -494,7 +494,7 @@ namespace ShoeStore
 					try
 					{
 
-						int itm = 0;
+						int copiedCount = 0;
 
 						labelState2.Text = "Синхронизации справочника цены";
 						var myCommand2 = myConnection.CreateCommand();
@@ -516,13 +516,13 @@ namespace ShoeStore
 							myCommand2.Parameters.AddWithValue("MIN_SALE", DBNull.Value == myReader["MIN_SALE"] ? 0 : Convert.ToDecimal(myReader["MIN_SALE"]));
 							myCommand2.Parameters.AddWithValue("MAX_SALE", DBNull.Value == myReader["MAX_SALE"] ? 0 : Convert.ToDecimal(myReader["MAX_SALE"]));
 							myCommand2.ExecuteNonQuery();
-							itm++;
+							copiedCount++;
 						}
 						myReader.Close();
 						transaction.Commit();
 						myConnection2.Close();
 						myConnection.Close();
-						labelTovar.Text = "Синхронизации справочника цены товаров завершена :" + Convert.ToString(itm);
+						labelTovar.Text = "Синхронизации справочника цены товаров завершена :" + Convert.ToString(copiedCount);
 
 					}
 					catch (Exception)
