@@ -7,7 +7,7 @@ namespace ShoeStore {
 
     public partial class MainForm : System.Windows.Forms.Form {
         private void button9_Click(System.Object sender, System.EventArgs e) {//Синхронизация
-            string retstr = "";
+            string selectedFile = "";
             labelState.Text = "";
             labelextend.Text = "";
             labelComing.Text = "";
@@ -17,12 +17,12 @@ namespace ShoeStore {
             openFileDialog1.RestoreDirectory = true;
             openFileDialog1.FileName = @"shoestore.sqlite3";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
-                retstr = openFileDialog1.FileName;
+                selectedFile = openFileDialog1.FileName;
             }
-            if (retstr != "") {
-                string filename = "Data Source=" + openFileDialog1.FileName + ";Version=3;";
-                SQLiteConnection lm_sqliteConn = new SQLiteConnection(filename);
-                lm_sqliteConn.Open();
+            if (selectedFile != "") {
+                string fileConnectionString = "Data Source=" + openFileDialog1.FileName + ";Version=3;";
+                SQLiteConnection fileConnection = new SQLiteConnection(fileConnectionString);
+                fileConnection.Open();
                 SQLiteConnection sqliteConn = new SQLiteConnection(connectionString);
                 sqliteConn.Open();
                 SQLiteCommand cmd;
@@ -38,7 +38,7 @@ namespace ShoeStore {
                 //-------------------------------------
                 labelState.Text = "Синхронизация прихдов товара";
                 cmd = sqliteConn.CreateCommand();
-                cmd_s = lm_sqliteConn.CreateCommand();
+                cmd_s = fileConnection.CreateCommand();
                 cmd.CommandText = "SELECT * FROM " + "COMING" + " ORDER BY COUNTER ASC,ID_COUNTER ASC;";
                 cmd_s.CommandText = "SELECT * FROM " + "COMING" + " ORDER BY COUNTER ASC,ID_COUNTER ASC;";
                 //читаем
@@ -81,7 +81,7 @@ namespace ShoeStore {
                         allcount++;
                     }
                     if ((openrdr) & (!openrdr_s)) {
-                        cmd_s = lm_sqliteConn.CreateCommand();
+                        cmd_s = fileConnection.CreateCommand();
                         cmd_s.CommandText = " insert into COMING " + "(ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,DATE_DP,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,CLIENT) " +
                         "values(@ID,@COUNTER,@ID_COUNTER,@ID_OBJECTS,@TYPE,@CASHMEMO,@DATE,@DATE_DP,@ARTICUL,@NAME,@CODE,@SIZE,@COST,@SALE,@COSTSALE,@ID_TABLE,@COUNT,@ID_USERS,@CLIENT);";
                         cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -116,7 +116,7 @@ namespace ShoeStore {
                             if ((Convert.ToInt64(rdr["COUNTER"]) < Convert.ToInt64(rdr_s["COUNTER"])) ||
                             ((Convert.ToInt64(rdr["COUNTER"]) == Convert.ToInt64(rdr_s["COUNTER"])) &
                             (Convert.ToInt64(rdr["ID_COUNTER"]) < Convert.ToInt64(rdr_s["ID_COUNTER"])))) {
-                                cmd_s = lm_sqliteConn.CreateCommand();
+                                cmd_s = fileConnection.CreateCommand();
                                 cmd_s.CommandText = " insert into COMING " + "(ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,DATE_DP,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,CLIENT) " +
                                 "values(@ID,@COUNTER,@ID_COUNTER,@ID_OBJECTS,@TYPE,@CASHMEMO,@DATE,@DATE_DP,@ARTICUL,@NAME,@CODE,@SIZE,@COST,@SALE,@COSTSALE,@ID_TABLE,@COUNT,@ID_USERS,@CLIENT);";
                                 cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -189,7 +189,7 @@ namespace ShoeStore {
                 openrdr_s = true;
                 labelState.Text = "Синхронизация расходов товара";
                 cmd = sqliteConn.CreateCommand();
-                cmd_s = lm_sqliteConn.CreateCommand();
+                cmd_s = fileConnection.CreateCommand();
                 cmd.CommandText = "SELECT * FROM " + "EXPENSE" + " ORDER BY COUNTER ASC,ID_COUNTER ASC;";
                 cmd_s.CommandText = "SELECT * FROM " + "EXPENSE" + " ORDER BY COUNTER ASC,ID_COUNTER ASC;";
                 //читаем
@@ -228,7 +228,7 @@ namespace ShoeStore {
                     }
                     //обработаем таблицу первого объекта (объновляем второй)
                     if ((openrdr) & (!openrdr_s)) {
-                        cmd_s = lm_sqliteConn.CreateCommand();
+                        cmd_s = fileConnection.CreateCommand();
                         cmd_s.CommandText = " insert into EXPENSE " + "(ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,BU,COR,CLIENT) " +
                         "values(@ID,@COUNTER,@ID_COUNTER,@ID_OBJECTS,@TYPE,@CASHMEMO,@DATE,@ARTICUL,@NAME,@CODE,@SIZE,@COST,@SALE,@COSTSALE,@ID_TABLE,@COUNT,@ID_USERS,0,0,@CLIENT);";
                         cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -264,7 +264,7 @@ namespace ShoeStore {
                             ((Convert.ToInt64(rdr["COUNTER"]) == Convert.ToInt64(rdr_s["COUNTER"])) &
                             (Convert.ToInt64(rdr["ID_COUNTER"]) < Convert.ToInt64(rdr_s["ID_COUNTER"])))) {
                                 //если хоть один больше первого второй дозаписываем запись первого
-                                cmd_s = lm_sqliteConn.CreateCommand();
+                                cmd_s = fileConnection.CreateCommand();
                                 cmd_s.CommandText = " insert into EXPENSE " + "(ID,COUNTER,ID_COUNTER,ID_OBJECTS,TYPE,CASHMEMO,DATE,ARTICUL,NAME,CODE,SIZE,COST,SALE,COSTSALE,ID_TABLE,COUNT,ID_USERS,BU,COR,CLIENT) " +
                                 "values(@ID,@COUNTER,@ID_COUNTER,@ID_OBJECTS,@TYPE,@CASHMEMO,@DATE,@ARTICUL,@NAME,@CODE,@SIZE,@COST,@SALE,@COSTSALE,@ID_TABLE,@COUNT,@ID_USERS,0,0,@CLIENT);";
                                 cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -335,7 +335,7 @@ namespace ShoeStore {
                 openrdr_s = true;
                 labelState.Text = "Синхронизация карт клиентов";
                 cmd = sqliteConn.CreateCommand();
-                cmd_s = lm_sqliteConn.CreateCommand();
+                cmd_s = fileConnection.CreateCommand();
                 cmd.CommandText = "SELECT * FROM " + "CLIENTS" + "  ORDER BY ID;";
                 cmd_s.CommandText = "SELECT * FROM " + "CLIENTS" + "  ORDER BY ID;";
                 //читаем
@@ -357,7 +357,7 @@ namespace ShoeStore {
                     }
                     //обработаем таблицу первого объекта (объновляем второй)
                     if ((openrdr) & (!openrdr_s)) {
-                        cmd_s = lm_sqliteConn.CreateCommand();
+                        cmd_s = fileConnection.CreateCommand();
                         cmd_s.CommandText = " INSERT INTO CLIENTS(ID,NAME) " +
                         " VALUES (@ID,@NAME); ";
                         cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -375,7 +375,7 @@ namespace ShoeStore {
                         } else {
                             if ((Convert.ToInt64(rdr["ID"]) < Convert.ToInt64(rdr_s["ID"]))) {
                                 //если хоть один больше первого второй дозаписываем запись первого
-                                cmd_s = lm_sqliteConn.CreateCommand();
+                                cmd_s = fileConnection.CreateCommand();
                                 cmd_s.CommandText = " INSERT INTO CLIENTS(ID,NAME) " +
                                 " VALUES (@ID,@NAME); ";
                                 cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -413,7 +413,7 @@ namespace ShoeStore {
                 openrdr_s = true;
                 labelState.Text = "Синхронизация карт клиентов";
                 cmd = sqliteConn.CreateCommand();
-                cmd_s = lm_sqliteConn.CreateCommand();
+                cmd_s = fileConnection.CreateCommand();
                 cmd.CommandText = "SELECT * FROM " + "CLIENTS_OPER" + "  ORDER BY COUNTER ASC,ID_COUNTER ASC;";
                 cmd_s.CommandText = "SELECT * FROM " + "CLIENTS_OPER" + "  ORDER BY COUNTER ASC,ID_COUNTER ASC;";
                 //читаем
@@ -443,7 +443,7 @@ namespace ShoeStore {
                     }
                     //обработаем таблицу первого объекта (объновляем второй)
                     if ((openrdr) & (!openrdr_s)) {
-                        cmd_s = lm_sqliteConn.CreateCommand();
+                        cmd_s = fileConnection.CreateCommand();
                         cmd_s.CommandText = " INSERT INTO CLIENTS_OPER(ID,COUNTER,ID_COUNTER,ID_OBJECT,TYPE,OPER_ID,COUNT_BAL,CLIENT,DATE,ID_USERS) " +
                         " VALUES (@ID,@COUNTER,@ID_COUNTER,@ID_OBJECT,@TYPE,@OPER_ID,@COUNT_BAL,@CLIENT,@DATE,@ID_USERS); ";
                         cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -470,7 +470,7 @@ namespace ShoeStore {
                             ((Convert.ToInt64(rdr["COUNTER"]) == Convert.ToInt64(rdr_s["COUNTER"])) &
                             (Convert.ToInt64(rdr["ID_COUNTER"]) < Convert.ToInt64(rdr_s["ID_COUNTER"])))) {
                                 //если хоть один больше первого второй дозаписываем запись первого
-                                cmd_s = lm_sqliteConn.CreateCommand();
+                                cmd_s = fileConnection.CreateCommand();
                                 cmd_s.CommandText = " INSERT INTO CLIENTS_OPER(ID,COUNTER,ID_COUNTER,ID_OBJECT,TYPE,OPER_ID,COUNT_BAL,CLIENT,DATE,ID_USERS) " +
                         " VALUES (@ID,@COUNTER,@ID_COUNTER,@ID_OBJECT,@TYPE,@OPER_ID,@COUNT_BAL,@CLIENT,@DATE,@ID_USERS); ";
                                 cmd_s.Parameters.AddWithValue("ID", Convert.ToString(rdr["ID"]));
@@ -518,7 +518,7 @@ namespace ShoeStore {
                 //-------------------------------------
 
                 sqliteConn.Close();
-                lm_sqliteConn.Close();
+                fileConnection.Close();
             }
             MessageBox.Show("Синхронизация завершена!");
         }
