@@ -13,7 +13,6 @@ namespace ShoeStore
             InitializeComponent();
         }
 
-        private string dbFileName;
         SQLiteConnection conn;
         SQLiteCommand cmd;
         
@@ -34,7 +33,7 @@ namespace ShoeStore
                 pathApp = path;
             }
 
-                ((MainForm)this.Owner).connectionString = "Data Source=" +pathApp + "shoestore.sqlite3;Version=3;";
+            ((MainForm)this.Owner).connectionString = "Data Source=" +pathApp + "shoestore.sqlite3;Version=3;";
 
             BoxUser.Items.Clear();
 
@@ -98,24 +97,24 @@ namespace ShoeStore
                         found = UserForm.CheckPassword(textPassword.Text, Convert.ToString(dataReader["PASSWORD"]));
                     if (found)
                     {
-                        string vGr = Convert.ToString(dataReader["ID_GROUP"]);
-                        string vPassword = Convert.ToString(dataReader["PASSWORD"]);
-                        string vId = Convert.ToString(dataReader["ID"]);
+                        string groupId = Convert.ToString(dataReader["ID_GROUP"]);
+                        string storedPassword = Convert.ToString(dataReader["PASSWORD"]);
+                        string userId = Convert.ToString(dataReader["ID"]);
                         dataReader.Close();
                         // пароль, записанный открытым текстом, заменяем его хэшем
-                        if (!vPassword.StartsWith("PBKDF2:"))
+                        if (!storedPassword.StartsWith("PBKDF2:"))
                         {
                             cmd = conn.CreateCommand();
                             cmd.CommandText = "UPDATE USERS SET PASSWORD = @password WHERE ID = @id;";
                             cmd.Parameters.AddWithValue("@password", UserForm.HashPassword(textPassword.Text));
-                            cmd.Parameters.AddWithValue("@id", vId);
+                            cmd.Parameters.AddWithValue("@id", userId);
                             cmd.ExecuteNonQuery();
                         }
                         ((MainForm)this.Owner).UserNot = false;
                         ((MainForm)this.Owner).ActivUser = BoxUser.Text;
                         cmd = conn.CreateCommand();
                         cmd.CommandText = "SELECT * FROM USER_GROUP WHERE ID = @id ;";
-                        cmd.Parameters.AddWithValue("@id", vGr);
+                        cmd.Parameters.AddWithValue("@id", groupId);
                         dataReader = cmd.ExecuteReader();
                         if (dataReader.Read())
                         {
