@@ -228,8 +228,7 @@ namespace ShoeStore
 			numericUpDown5.Value = Convert.ToInt32(myini.ReadValue("Settings", "font5", "2"));
 			numericUpDown6.Value = Convert.ToInt32(myini.ReadValue("Settings", "font4end", "2"));
 			KodObjects.Value = Convert.ToInt32(myini.ReadValue("Settings", "CodeObjects", "0"));
-			var re = myini.ReadValue("Settings", "ReportsDay", "0");
-			if (re == "0")
+			if (myini.ReadValue("Settings", "ReportsDay", "0") == "0")
 			{
 				this.panelPeriod.Visible = true;
 				this.ReportsDay.Checked = false;
