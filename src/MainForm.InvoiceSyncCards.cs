@@ -248,10 +248,10 @@ namespace ShoeStore
             {
                 SQLiteConnection conn = new SQLiteConnection(connectionString);
                 conn.Open();
-                SQLiteCommand cmd2 = conn.CreateCommand();
-                cmd2.CommandText = "select * from clients where ID = @ID;";
-                cmd2.Parameters.AddWithValue("ID", NCard);
-                IDataReader dataRead = cmd2.ExecuteReader();
+                SQLiteCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "select * from clients where ID = @ID;";
+                cmd.Parameters.AddWithValue("ID", NCard);
+                IDataReader dataRead = cmd.ExecuteReader();
 				bool found = dataRead.Read();
                 dataRead.Close();
                 conn.Close();
@@ -269,10 +269,10 @@ namespace ShoeStore
                 double bonusSum = 0.0;
                 SQLiteConnection conn = new SQLiteConnection(connectionString);
                 conn.Open();
-                SQLiteCommand cmd2 = conn.CreateCommand();
-                cmd2.CommandText = "select COALESCE(SUM(count_bal),0) suma from clients_oper where CLIENT = @ID;";
-                cmd2.Parameters.AddWithValue("ID", NCard);
-                IDataReader dataRead = cmd2.ExecuteReader();
+                SQLiteCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "select COALESCE(SUM(count_bal),0) suma from clients_oper where CLIENT = @ID;";
+                cmd.Parameters.AddWithValue("ID", NCard);
+                IDataReader dataRead = cmd.ExecuteReader();
                 if (dataRead.Read())
                 {
                     bonusSum = Convert.ToDouble(dataRead["SUMA"]);

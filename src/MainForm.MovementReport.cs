@@ -85,8 +85,8 @@ namespace ShoeStore
 
                 labelcount.Text = "Заполнение выборки:";
 
-                bool firstread;
-                bool secondread;
+                bool hasExpense;
+                bool hasComing;
 
 
 
@@ -166,17 +166,17 @@ namespace ShoeStore
 
 
 
-            firstread=true;
-            secondread=true;
+            hasExpense=true;
+            hasComing=true;
 
-            if (!readerF.Read()) firstread = false;//если запрос пуст
-            if (!readerR.Read()) secondread = false;//если запрос пуст
+            if (!readerF.Read()) hasExpense = false;//если запрос пуст
+            if (!readerR.Read()) hasComing = false;//если запрос пуст
 
 
 
-            while ((firstread) || (secondread))
+            while ((hasExpense) || (hasComing))
                 {
-                    if ((!firstread) && (secondread))
+                    if ((!hasExpense) && (hasComing))
                     {
                         if ((Convert.ToInt32(readerR["ARTICUL"]) == s_Art) && (Convert.ToInt32(readerR["CODE"]) == s_Kod) && (Convert.ToInt32(readerR["SIZE"]) == s_Size))
                             {
@@ -397,10 +397,10 @@ namespace ShoeStore
                             
                            }
 
-                         if (!readerR.Read()) secondread = false;
+                         if (!readerR.Read()) hasComing = false;
                         }
                         
-                        if ((firstread) && (!secondread))
+                        if ((hasExpense) && (!hasComing))
                         {
                            if( (Convert.ToInt32(readerF["ARTICUL"]) == s_Art) && (Convert.ToInt32(readerF["CODE"]) == s_Kod) && (Convert.ToInt32(readerF["SIZE"]) == s_Size))
                             {
@@ -640,10 +640,10 @@ namespace ShoeStore
                                 s_Kod = Convert.ToInt32(readerF["CODE"]);
                                 s_Size = Convert.ToInt32(readerF["SIZE"]);
                            }
-                            if (!readerF.Read()) firstread = false;
+                            if (!readerF.Read()) hasExpense = false;
                            
                         }
-                         if (firstread && secondread)
+                         if (hasExpense && hasComing)
                         {
                            //если артикул меньшей таблицы будет меньше то она выводится 
                              if ((Convert.ToInt32(readerR["ARTICUL"]) < Convert.ToInt32(readerF["ARTICUL"])) || ((Convert.ToInt32(readerR["ARTICUL"]) == Convert.ToInt32(readerF["ARTICUL"])) && (Convert.ToInt32(readerR["CODE"]) < Convert.ToInt32(readerF["CODE"]))) || ((Convert.ToInt32(readerR["ARTICUL"]) == Convert.ToInt32(readerF["ARTICUL"])) && (Convert.ToInt32(readerR["CODE"]) == Convert.ToInt32(readerF["CODE"])) && (Convert.ToInt32(readerR["SIZE"]) < Convert.ToInt32(readerF["SIZE"])))
@@ -866,7 +866,7 @@ namespace ShoeStore
                                    s_Size = Convert.ToInt32(readerR["SIZE"]);
 
                                }
-                               if (!readerR.Read()) secondread = false;
+                               if (!readerR.Read()) hasComing = false;
                            }
                            else
                            {
@@ -1104,7 +1104,7 @@ namespace ShoeStore
                                    s_Size = Convert.ToInt32(readerF["SIZE"]);
 
                                }
-                               if (!readerF.Read()) firstread = false;
+                               if (!readerF.Read()) hasExpense = false;
                            }
                         }
                count++;

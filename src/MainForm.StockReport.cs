@@ -30,7 +30,7 @@ namespace ShoeStore
                 int tmpSize = 0;
                 int processedCount = 0;
                 int objectTotal = 0;
-                int tmpCount2 = 0;
+                int rowTotal = 0;
                 int SummCount = 0;
                 if (checkTail.Checked == true)
                 {
@@ -140,7 +140,7 @@ namespace ShoeStore
                     tmpArtikul = 0;
                     tmpCode = 0;
                     tmpSize = 0;
-                    tmpCount2 = 0;
+                    rowTotal = 0;
                     if (readerBackTail.Read() == false) hasExpenseRow = false;    // проверка на наличие в справочнике расхода
                     if (readerComeTail.Read() == false) hasComingRow = false;    // проверка на наличие в справочнике прихода
                     while (hasExpenseRow == true || hasComingRow == true)
@@ -151,9 +151,9 @@ namespace ShoeStore
                             if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                             {
                                 objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
-                                tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                rowTotal = rowTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                 tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                 tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                 tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
@@ -161,13 +161,13 @@ namespace ShoeStore
                             else
                             {
                                 objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
-                                tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                rowTotal = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                 reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                 reports.Add("Размер".PadLeft(12, ' ') + "|");
                                 reports.Add("Количество".PadLeft(12, ' ') + "|");
                                 LinForCount = LinForCount + 3;
                                 reports[LinForCount - 1] = reports[LinForCount - 1] + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                 tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                 tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                 tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
@@ -181,9 +181,9 @@ namespace ShoeStore
                             if (System.Convert.ToInt32(readerBackTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerBackTail["CODE"]) == tmpCode)
                             {
                                 objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
-                                tmpCount2 = tmpCount2 - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                rowTotal = rowTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                 tmpArtikul = System.Convert.ToInt32(readerBackTail["ARTICUL"]);
                                 tmpCode = System.Convert.ToInt32(readerBackTail["CODE"]);
                                 tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);
@@ -191,13 +191,13 @@ namespace ShoeStore
                             else
                             {
                                 objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
-                                tmpCount2 = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                rowTotal = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                 reports.Add("Артикул: " + System.Convert.ToString(readerBackTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerBackTail["NAME"]) + "     Код: " + System.Convert.ToString(readerBackTail["CODE"]));
                                 reports.Add("Размер".PadLeft(12, ' ') + "|");
                                 reports.Add("Количество".PadLeft(12, ' ') + "|");
                                 LinForCount = LinForCount + 3;
                                 reports[LinForCount - 1] = reports[LinForCount - 1] + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                 tmpArtikul = System.Convert.ToInt32(readerBackTail["ARTICUL"]);
                                 tmpCode = System.Convert.ToInt32(readerBackTail["CODE"]);
                                 tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);
@@ -219,9 +219,9 @@ namespace ShoeStore
                                     if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                                     {
                                         objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
-                                        tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        rowTotal = rowTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                        reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"])).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                        reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"])).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
@@ -231,13 +231,13 @@ namespace ShoeStore
                                     else
                                     {
                                         objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
-                                        tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        rowTotal = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
                                         reports.Add("Количество".PadLeft(12, ' ') + "|");
                                         LinForCount = LinForCount + 3;
                                         reports[LinForCount - 1] = reports[LinForCount - 1] + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                        reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"])).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                        reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(System.Convert.ToInt32(readerComeTail["COMING_COUNT"]) - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"])).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
@@ -266,9 +266,9 @@ namespace ShoeStore
                                     if (System.Convert.ToInt32(readerComeTail["ARTICUL"]) == tmpArtikul && System.Convert.ToInt32(readerComeTail["CODE"]) == tmpCode)
                                     {
                                         objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
-                                        tmpCount2 = tmpCount2 + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                        rowTotal = rowTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                        reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                        reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
@@ -276,13 +276,13 @@ namespace ShoeStore
                                     else
                                     {
                                         objectTotal = objectTotal + System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
-                                        tmpCount2 = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
+                                        rowTotal = System.Convert.ToInt32(readerComeTail["COMING_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerComeTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerComeTail["NAME"]) + "     Код: " + System.Convert.ToString(readerComeTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
                                         reports.Add("Количество".PadLeft(12, ' ') + "|");
                                         LinForCount = LinForCount + 3;
                                         reports[LinForCount - 1] = reports[LinForCount - 1] + System.Convert.ToString(readerComeTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                        reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                        reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerComeTail["COMING_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                         tmpArtikul = System.Convert.ToInt32(readerComeTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerComeTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerComeTail["SIZE"]);
@@ -297,9 +297,9 @@ namespace ShoeStore
                                     {
                                         
                                         objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
-                                        tmpCount2 = tmpCount2 - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        rowTotal = rowTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports[LinForCount - 1] = reports[LinForCount - 1].Substring(0, reports[LinForCount - 1].Length - 6) + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                        reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                        reports[LinForCount] = reports[LinForCount].Substring(0, reports[LinForCount].Length - 6) + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                         tmpArtikul = System.Convert.ToInt32(readerBackTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerBackTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);
@@ -307,13 +307,13 @@ namespace ShoeStore
                                     else
                                     {
                                         objectTotal = objectTotal - System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
-                                        tmpCount2 = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
+                                        rowTotal = -System.Convert.ToInt32(readerBackTail["EXPENSE_COUNT"]);
                                         reports.Add("Артикул: " + System.Convert.ToString(readerBackTail["ARTICUL"]) + "     Наименование: " + System.Convert.ToString(readerBackTail["NAME"]) + "     Код: " + System.Convert.ToString(readerBackTail["CODE"]));
                                         reports.Add("Размер".PadLeft(12, ' ') + "|");
                                         reports.Add("Количество".PadLeft(12, ' ') + "|");
                                         LinForCount = LinForCount + 3;
                                         reports[LinForCount - 1] = reports[LinForCount - 1] + System.Convert.ToString(readerBackTail["SIZE"]).PadLeft(5, ' ') + "|" + "Всего".PadLeft(5, ' ') + "|";
-                                        reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(tmpCount2).PadLeft(5, ' ') + "|";
+                                        reports[LinForCount] = reports[LinForCount] + System.Convert.ToString(readerBackTail["EXPENSE_COUNT"]).PadLeft(5, ' ') + "|" + System.Convert.ToString(rowTotal).PadLeft(5, ' ') + "|";
                                         tmpArtikul = System.Convert.ToInt32(readerBackTail["ARTICUL"]);
                                         tmpCode = System.Convert.ToInt32(readerBackTail["CODE"]);
                                         tmpSize = System.Convert.ToInt32(readerBackTail["SIZE"]);

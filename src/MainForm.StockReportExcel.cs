@@ -20,7 +20,7 @@ namespace ShoeStore {
                 int k = 65;
                 int objectTotal = 0;
                 int AllCount = 0;
-                int AllCount_count = 0;
+                int articleTotal = 0;
                 Excel excel1 = new Excel();
                 excel1.NewDocument();
                 Font F = new Font("Times New Roman", 12);
@@ -119,7 +119,7 @@ namespace ShoeStore {
                     LastArticul = 0;
                     LastCode = 0;
                     LastSize = 0;
-                    AllCount_count = 0;
+                    articleTotal = 0;
                     if (!reader2.Read()) hasExpenseRow = false;
                     if (!reader.Read()) hasComingRow = false;
                     while (hasExpenseRow == true || hasComingRow == true) {
@@ -127,11 +127,11 @@ namespace ShoeStore {
                             if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
                                 objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
-                                AllCount_count += Convert.ToInt32(reader["COMING_COUNT"]);
+                                articleTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(reader["COMING_COUNT"]));
                                 excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 2), "Всего");
-                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(AllCount_count));
+                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(articleTotal));
                                 k = k + 1;
                                 LastArticul = Convert.ToInt32(reader["ARTICUL"]);
                                 LastCode = Convert.ToInt32(reader["CODE"]);
@@ -144,14 +144,14 @@ namespace ShoeStore {
                                 headerrownumber += 1;
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
                                 objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
-                                AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]);
+                                articleTotal = Convert.ToInt32(reader["COMING_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
                                 k = k + 1;
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), Convert.ToString(reader["SIZE"]));
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(reader["COMING_COUNT"]));
                                 excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber), "Всего");
-                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(AllCount_count));
+                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(articleTotal));
                                 k = k + 1;
                                 headerrownumber += 2;
                                 LastArticul = Convert.ToInt32(reader["ARTICUL"]);
@@ -164,12 +164,12 @@ namespace ShoeStore {
                             if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
                                 objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
-                                AllCount_count -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                articleTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader2["SIZE"]));
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
                                 excel1.SetColor(((char)k).ToString() + Convert.ToString(headerrownumber - 1), 3);
                                 excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 2), "Всего");
-                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(AllCount_count));
+                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(articleTotal));
                                 k = k + 1;
                                 LastArticul = Convert.ToInt32(reader2["ARTICUL"]);
                                 LastCode = Convert.ToInt32(reader2["CODE"]);
@@ -182,7 +182,7 @@ namespace ShoeStore {
                                 headerrownumber += 1;
                                 excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
                                 objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
-                                AllCount_count = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                articleTotal = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
                                 k = k + 1;
@@ -190,7 +190,7 @@ namespace ShoeStore {
                                 excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
                                 excel1.SetColor(((char)k).ToString() + Convert.ToString(headerrownumber + 1), 3);
                                 excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber), "Всего");
-                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(AllCount_count));
+                                excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(articleTotal));
                                 k = k + 1;
                                 headerrownumber += 2;
                                 LastArticul = Convert.ToInt32(reader2["ARTICUL"]);
@@ -205,12 +205,12 @@ namespace ShoeStore {
                                     if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                         excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
                                         objectTotal = objectTotal + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
-                                        AllCount_count = AllCount_count + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                        articleTotal = articleTotal + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"])));
                                         if (Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]) < 0) excel1.SetColor(((char)k).ToString() + Convert.ToString(headerrownumber - 1), 3);
                                         excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 2), "Всего");
-                                        excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(AllCount_count));
+                                        excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(articleTotal));
                                         k = k + 1;
                                         LastArticul = Convert.ToInt32(reader["ARTICUL"]);
                                         LastCode = Convert.ToInt32(reader["CODE"]);
@@ -225,7 +225,7 @@ namespace ShoeStore {
                                         headerrownumber += 1;
                                         excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
                                         objectTotal = objectTotal + Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
-                                        AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                        articleTotal = Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
                                         k = k + 1;
@@ -233,7 +233,7 @@ namespace ShoeStore {
                                         excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"])));
                                         if (Convert.ToInt32(reader["COMING_COUNT"]) - Convert.ToInt32(reader2["EXPENSE_COUNT"]) < 0) excel1.SetColor(((char)k).ToString() + Convert.ToString(headerrownumber + 1), 3);
                                         excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber), "Всего");
-                                        excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(AllCount_count));
+                                        excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(articleTotal));
                                         k = k + 1;
                                         headerrownumber += 2;
                                         LastArticul = Convert.ToInt32(reader["ARTICUL"]);
@@ -250,11 +250,11 @@ namespace ShoeStore {
                                 if (Convert.ToInt32(reader["ARTICUL"]) == LastArticul && Convert.ToInt32(reader["CODE"]) == LastCode) {
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
                                     objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
-                                    AllCount_count += Convert.ToInt32(reader["COMING_COUNT"]);
+                                    articleTotal += Convert.ToInt32(reader["COMING_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader["SIZE"]));
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(reader["COMING_COUNT"]));
                                     excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 2), "Всего");
-                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(AllCount_count));
+                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(articleTotal));
                                     k = k + 1;
                                     LastArticul = Convert.ToInt32(reader["ARTICUL"]);
                                     LastCode = Convert.ToInt32(reader["CODE"]);
@@ -267,14 +267,14 @@ namespace ShoeStore {
                                     headerrownumber += 1;
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
                                     objectTotal += Convert.ToInt32(reader["COMING_COUNT"]);
-                                    AllCount_count = Convert.ToInt32(reader["COMING_COUNT"]);
+                                    articleTotal = Convert.ToInt32(reader["COMING_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
                                     k = k + 1;
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), Convert.ToString(reader["SIZE"]));
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(reader["COMING_COUNT"]));
                                     excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber), "Всего");
-                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(AllCount_count));
+                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(articleTotal));
                                     k = k + 1;
                                     headerrownumber += 2;
                                     LastArticul = Convert.ToInt32(reader["ARTICUL"]);
@@ -286,12 +286,12 @@ namespace ShoeStore {
                                 if (Convert.ToInt32(reader2["ARTICUL"]) == LastArticul && Convert.ToInt32(reader2["CODE"]) == LastCode) {
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber - 2) + ":" + ((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1 - 2), 1, Excel.XlBorderWeight.xlThin);
                                     objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
-                                    AllCount_count -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                    articleTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 2), Convert.ToString(reader2["SIZE"]));
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber - 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
                                     excel1.SetColor(((char)k).ToString() + Convert.ToString(headerrownumber - 1), 3);
                                     excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 2), "Всего");
-                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(AllCount_count));
+                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber - 1), Convert.ToString(articleTotal));
                                     k = k + 1;
                                     LastArticul = Convert.ToInt32(reader2["ARTICUL"]);
                                     LastCode = Convert.ToInt32(reader2["CODE"]);
@@ -304,7 +304,7 @@ namespace ShoeStore {
                                     headerrownumber += 1;
                                     excel1.SetBorderStyle(((char)k).ToString() + Convert.ToString(headerrownumber) + ":" + ((char)(k + 2)).ToString() + Convert.ToString(headerrownumber + 1), 1, Excel.XlBorderWeight.xlThin);
                                     objectTotal -= Convert.ToInt32(reader2["EXPENSE_COUNT"]);
-                                    AllCount_count = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
+                                    articleTotal = -Convert.ToInt32(reader2["EXPENSE_COUNT"]);
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber), "Размер");
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "Количество");
                                     k = k + 1;
@@ -312,7 +312,7 @@ namespace ShoeStore {
                                     excel1.SetValue(((char)k).ToString() + Convert.ToString(headerrownumber + 1), "-" + Convert.ToString(reader2["EXPENSE_COUNT"]));
                                     excel1.SetColor(((char)k).ToString() + Convert.ToString(headerrownumber + 1), 3);
                                     excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber), "Всего");
-                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(AllCount_count));
+                                    excel1.SetValue(((char)(k + 1)).ToString() + Convert.ToString(headerrownumber + 1), Convert.ToString(articleTotal));
                                     k = k + 1;
                                     headerrownumber += 2;
                                     LastArticul = Convert.ToInt32(reader2["ARTICUL"]);
